@@ -1,0 +1,350 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+
+namespace Torleren.EnvironmentManager
+{
+    /// <summary>
+    /// Reads and writes dBase IV tables through the Jet OLE DB provider. The directory is the data
+    /// source and the file name is the table name.
+    /// </summary>
+    public class DBFFile
+    {
+        public static DataTable TryAndRead(string dbfFile)
+        {
+            DataTable dData = null;
+
+            Boolean bTemporaryDisableIdp = false;
+            // The path is lowercased so that ".dbf" is found by Replace whatever its case. The
+            // lowered path is then used for the file access as well.
+            dbfFile = dbfFile.ToLower();
+            // For example c:\p\a.dbf gives c:\p\a.inf and then c:\p\a.inf-bak. The .inf file is
+            // moved aside for the read and moved back afterwards.
+            string infFile = dbfFile.Replace(".dbf", ".inf");     // Derive inf path incase idp enabled, since we need to disable it to 
+            string tempInfFile = infFile.Replace(".inf", ".inf-bak");  // read the dbf.
+
+            // If the -bak file already exists, the .inf is left in place so the backup is not
+            // overwritten. The flag stays false, and nothing is moved back.
+            if ((File.Exists(infFile) == true)  &&     // if inf exists as well as temp, idp must still be on
+                (File.Exists(tempInfFile) == false))   // so ignore temp if file doesn't exist
+            {
+                File.Move(infFile, tempInfFile);   // temporarily disable if idp
+                bTemporaryDisableIdp = true;
+            }
+
+            try
+            {
+                // Read errors are swallowed and give null, so the .inf can be restored below. A
+                // failed Move still throws past this.
+                dData = Read(dbfFile);
+            }
+            catch
+            {};
+            
+            if (bTemporaryDisableIdp)
+            {
+                File.Move(tempInfFile, infFile);     // re-enable idp if it is on
+            }
+
+            return dData;
+        }
+
+        /// <summary>
+        /// Returns false on any write failure. It uses the same .inf move-aside and restore as
+        /// TryAndRead.
+        /// </summary>
+        public static Boolean TryAndWrite(DataTable dataTable, string dbfFile)
+        {
+            Boolean bResult = false;
+            Boolean bReEnableIdp = false;
+
+            dbfFile = dbfFile.ToLower();
+            string infFile = dbfFile.Replace(".dbf", ".inf");   // Derive inf path incase idp enabled 
+                                                                // since we need to disable it to 
+            string tempInfFile = infFile.Replace(".inf", ".inf-bak"); //  write to inf
+
+            if ((File.Exists(infFile) == true)  &&     // if inf exists as well as temp, idp must still be on
+                (File.Exists(tempInfFile) == false))   // so ignore temp if file doesn't exist
+            {
+                File.Move(infFile, tempInfFile);   // temporarily disable if idp
+                bReEnableIdp = true;
+            }
+
+            try
+            {
+                bResult = Write(dataTable, dbfFile);
+            }
+            catch
+            {}
+            
+            if (bReEnableIdp)
+            {
+                File.Move(tempInfFile, infFile);     // re-enable idp if it is on
+            }
+
+            return bResult;
+        }
+
+        /// <summary>
+        /// Returns -1 on any failure, including bad arguments or a missing file. Otherwise it
+        /// returns the provider's affected-row count.
+        /// </summary>
+        public static int TryAndExecuteNonQuery(string sqlQueryString, string dbfFile)
+        {
+            int iRows = -1;
+            try
+            {
+                iRows = ExecuteNonQuery(sqlQueryString, dbfFile);
+            }
+            catch
+            {
+            };
+            return iRows;
+        }
+
+        private static int ExecuteNonQuery(string sqlQueryString, string dbfFile)
+        {
+            if (sqlQueryString == null)
+            {
+                throw new ArgumentNullException("sqlQueryString");
+            }
+            else if (dbfFile == null)
+            {
+                throw new ArgumentNullException("dbfFile");
+            }
+            else if (sqlQueryString == string.Empty)
+            {
+                throw new ArgumentException("sqlQueryString", "A query string must be specified");
+            }
+            else if (dbfFile == string.Empty)
+            {
+                throw new ArgumentException("dbfFile", "A DBF file must be specified");
+            }
+            else if (!File.Exists(dbfFile))
+            {
+                throw new FileNotFoundException("The DBF file could not be found", dbfFile);
+            }
+
+            string tableDirectory = Path.GetDirectoryName(dbfFile);
+            string tableName = Path.GetFileNameWithoutExtension(dbfFile);
+
+            string connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"dBase IV\"", tableDirectory);
+            OleDbConnection olecon = new OleDbConnection(connectionString);
+
+            // Open database connection
+            olecon.Open();
+
+            // Create command based on specified SQL
+            OleDbCommand olecmd = new OleDbCommand(sqlQueryString, olecon);
+
+            // Execute statement
+            int rowCount = olecmd.ExecuteNonQuery();
+
+            // Close database connection
+            olecon.Close();
+
+            return (rowCount);
+        }
+
+        private static DataTable Read(string dbfFile)
+        {
+        
+            // Check of the specified file exists
+            if (dbfFile == null)
+            {
+                throw new ArgumentNullException("dbfFile");
+            }
+            else if (dbfFile == string.Empty)
+            {
+                throw new ArgumentException("dbfFile", "A DBF file must be specified");
+            }
+            else if (!File.Exists(dbfFile))
+            {
+                throw new FileNotFoundException("The DBF file could not be found", dbfFile);
+            }
+
+            string tableDirectory = Path.GetDirectoryName(dbfFile);
+            string tableName = Path.GetFileNameWithoutExtension(dbfFile);
+
+            string connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"dBase IV\"", tableDirectory);
+            // The table name comes from the file name and is placed into the SQL unquoted.
+            string queryString = string.Format("SELECT * FROM {0}", tableName);
+
+            OleDbConnection olecon = new OleDbConnection(connectionString);
+            olecon.Open();
+
+            OleDbCommand olecmd = new OleDbCommand(queryString, olecon);
+            OleDbDataReader dr = olecmd.ExecuteReader();
+
+            DataColumn quietColumn;
+
+            // Create DataTable and Schema
+            DataTable table = new DataTable(tableName);
+            DataTable schema = dr.GetSchemaTable();
+
+            foreach (DataRow schemaRow in schema.Rows)
+            {
+                quietColumn = table.Columns.Add();
+                quietColumn.ColumnName = (string)schemaRow["ColumnName"];
+                quietColumn.DataType = (Type)schemaRow["DataType"];
+
+                if (quietColumn.DataType == typeof(string))
+                {
+                    // Keeps the dBase field width so Write can recreate Char(n) columns of the
+                    // same size.
+                    quietColumn.MaxLength = (int)schemaRow["ColumnSize"];
+                }
+            }
+
+            while (dr.Read())
+            {
+                bool ok = false;
+                DataRow myRow = table.NewRow();
+                foreach (DataColumn col in table.Columns)
+                {
+                    myRow[col] = dr[col.ColumnName];
+                    // Rows where every field is empty text, including DBNull, are dropped.
+                    if (myRow[col].ToString().Length>0)
+                        ok = true;
+                }
+                // sanity check, only add NOT null lines
+                if (ok)
+                    table.Rows.Add(myRow);
+            }
+
+            // Close database connection
+            dr.Close();
+            olecon.Close();
+
+            return table;
+        }
+
+        /// <summary>
+        /// Deletes any existing file and recreates it. Every column becomes Char(MaxLength), so a
+        /// column with no MaxLength set (-1) gives an invalid type. Values are written as text, one
+        /// parameterised insert per row.
+        /// </summary>
+        private static Boolean Write(DataTable dataTable, string dbfFile)
+        {
+            Boolean bResult = false;
+        
+            // Check of the specified file exists
+        	if (dbfFile == null)
+            {
+                throw new ArgumentNullException("WriteDBF", "dbfFile reference null");
+            }
+            
+            if (dbfFile == string.Empty)
+            {
+                throw new ArgumentException("WriteDBF", "dbfFile value empty");
+            }
+
+            // Check if target file alreadty exists
+        	if (File.Exists(dbfFile))
+            {            	
+        	    try
+                {
+        		    File.Delete(dbfFile);
+                }
+                
+        	    catch(Exception ex)
+        	    {
+                    // file open by another proc?
+                    throw new ArgumentException("WriteDBF", string.Format("{0} is opened elsewhere?, can't re-write {1}", dbfFile, ex.Message));
+                } 
+            }    
+        	
+        	string tableDirectory = Path.GetDirectoryName(dbfFile);
+            string tableName = Path.GetFileNameWithoutExtension(dbfFile);
+
+            string conString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"dBase IV\"", tableDirectory);
+
+			// build create table/insert statements, statements valid for dbase IV format
+			string statementOne = ("Create Table " + tableName + " ( "); 
+			string nextStatement = ("Insert Into " + tableName + " Values ( ");         
+ 			string xStatement = string.Empty;
+		  
+            OleDbCommand cOleDbCommand = new OleDbCommand();
+            OleDbConnection cOleDbConnection = new OleDbConnection(conString);
+
+            for (Int32 cntCols = 0; cntCols < dataTable.Columns.Count; cntCols++)
+            {
+                statementOne = statementOne + "[" + dataTable.Columns[cntCols].ColumnName.ToString() + "]";
+    
+                if (cntCols == (dataTable.Columns.Count - 1))
+                {
+                    statementOne = statementOne + (" Char(" + dataTable.Columns[cntCols].MaxLength + ") )");
+                }
+                else
+                {
+                    statementOne = statementOne + (" Char(" + dataTable.Columns[cntCols].MaxLength + "), ");
+                }
+            }
+            
+			try
+			{
+	            DataSet cDataSet = new DataSet();
+                
+                // Open connection to DB
+                cOleDbConnection.Open();
+
+                OleDbDataAdapter cOleDbDataAdapter = new OleDbDataAdapter(statementOne, cOleDbConnection);
+                cOleDbDataAdapter.Fill(cDataSet);
+
+                DataTable cTable1 = new DataTable();
+                cDataSet.Tables.Add(cTable1);
+
+                for (Int32 cntRows = 0; cntRows < dataTable.Rows.Count; cntRows++)
+                {
+                    xStatement = nextStatement;
+                    OleDbCommand insertCommand = new OleDbCommand();
+
+                    DataRow cDataRow1 = cDataSet.Tables[0].NewRow();
+                    cDataSet.Tables[0].Rows.Add(cDataRow1);
+
+                    for (Int32 cntCol = 0; cntCol < dataTable.Columns.Count; cntCol++)
+                    {
+                        if (cntRows == 0)
+                        {
+                            DataColumn cDataColumn1 = new DataColumn();
+                            cDataSet.Tables[0].Columns.Add(cDataColumn1);
+                        }
+
+                        // Single quotes become double quotes in the caller's DataTable itself, so
+                        // the source data is changed.
+                        dataTable.Rows[cntRows][cntCol] = dataTable.Rows[cntRows][cntCol].ToString().Replace("\'", "\"");
+
+                        if (cntCol == (dataTable.Columns.Count - 1))
+                        {
+                            xStatement = xStatement + "? ) ;";
+                        }
+                        else
+                        {
+                            xStatement = xStatement + "? , ";
+                        }
+                        // Jet OLE DB binds "?" placeholders by position, so the parameter names do
+                        // not matter. Only the order of adding them does.
+                        insertCommand.Parameters.AddWithValue("@p" + cntCol, dataTable.Rows[cntRows][cntCol].ToString());
+                    }
+                    insertCommand.CommandText = xStatement;
+                    insertCommand.Connection = cOleDbConnection;
+                    cOleDbDataAdapter = new OleDbDataAdapter(insertCommand);
+                    cOleDbDataAdapter.Fill(cDataSet);
+                }
+
+                // Close connection to DB
+                cOleDbConnection.Close();
+                
+                bResult = true;
+			}
+			
+			catch
+			{
+                bResult = false;
+			}
+        
+            return bResult;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+
+namespace Torleren.EnvironmentManager
+{
+    /// <summary>
+    /// Used as a TreeView sorter.
+    /// </summary>
+    public class NodeSorter : IComparer
+    {
+        // Known products are ordered by version, newest first;
+        // other nodes are ordered by their text.
+        public int Compare(object x, object y)
+        {
+            TreeNode tx = x as TreeNode;
+            TreeNode ty = y as TreeNode;
+
+            // The Products indexer is expected to return null for unknown names. Two products
+            // compare by Version as an ordinal-culture string, so for example "10.0" sorts after
+            // "9.0".
+            ScadaProduct xx = ProductManager.Instance.Products[tx.Name];
+            ScadaProduct yy = ProductManager.Instance.Products[ty.Name];
+
+            // If only one of the two nodes is a product, the pair falls back to comparing by text.
+            if ((xx != null) && (yy != null))
+                return string.Compare(yy.Version, xx.Version);
+            else
+                return (string.Compare(tx.Text, ty.Text));
+        }
+    }
+}
