@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
-using Torleren.Common.Crypto;
 
 namespace Torleren.EnvironmentManager
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using EnvironmentManager.Properties;
 
 namespace Torleren.EnvironmentManager
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Torleren.EnvironmentManager.UIControls;
 
 namespace Torleren.EnvironmentManager
 {

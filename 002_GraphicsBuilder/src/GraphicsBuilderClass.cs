@@ -1665,5 +1665,14 @@ namespace GraphicsBuilder {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int ClipboardCopyEx();
+
+        public virtual extern event IGraphicsBuilderEvents_PasteSymbolEventHandler PasteSymbol;
+        public virtual extern event IGraphicsBuilderEvents_PasteGenieEventHandler PasteGenie;
+        public virtual extern event IGraphicsBuilderEvents_SwapObjectEventHandler SwapObject;
+        public virtual extern event IGraphicsBuilderEvents_SelectionEventHandler Selection;
+        public virtual extern event IGraphicsBuilderEvents_ProjectChangeEventHandler ProjectChange;
+        public virtual extern event IGraphicsBuilderEvents_BrokenLinkEventHandler BrokenLink;
+        public virtual extern event IGraphicsBuilderEvents_PageSavedEventHandler PageSaved;
+        public virtual extern event IGraphicsBuilderEvents_PageUpdatedEventHandler PageUpdated;
     }
 }

@@ -6,7 +6,7 @@ namespace GraphicsBuilder
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
     using System.Runtime.InteropServices.ComTypes;
-    using stdole;
+
 
     /// <summary>
     /// The interface is marked dual and dispatchable, so callers can reach it through both vtable

@@ -26,6 +26,34 @@ namespace GraphicsBuilder
     [ComVisible(false)]
     public delegate void IGraphicsBuilderEvents_ProjectChangeEventHandler();
 
+    [ComVisible(false)]
+    public delegate void IGraphicsBuilderEvents_BrokenLinkEventHandler([In] string bstrProject, [In] string bstrLibrary, [In] string bstrElement, [In] short nLibraryObjectType);
+
+    [ComVisible(false)]
+    public delegate void IGraphicsBuilderEvents_PageSavedEventHandler([In] string bstrProject, [In] string bstrPage, [In] bool bLstPage);
+
+    [ComVisible(false)]
+    public delegate void IGraphicsBuilderEvents_PageUpdatedEventHandler([In] string bstrProject, [In] string bstrPage, [In] bool bLastPage);
+
+    /// <summary>
+    /// Managed event view of the source interface IGraphicsBuilderEvents: one event per method,
+    /// bound through IGraphicsBuilderEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(IGraphicsBuilderEvents), typeof(IGraphicsBuilderEvents_EventProvider))]
+    [ComVisible(false)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IGraphicsBuilderEvents_Event
+    {
+        event IGraphicsBuilderEvents_PasteSymbolEventHandler PasteSymbol;
+        event IGraphicsBuilderEvents_PasteGenieEventHandler PasteGenie;
+        event IGraphicsBuilderEvents_SwapObjectEventHandler SwapObject;
+        event IGraphicsBuilderEvents_SelectionEventHandler Selection;
+        event IGraphicsBuilderEvents_ProjectChangeEventHandler ProjectChange;
+        event IGraphicsBuilderEvents_BrokenLinkEventHandler BrokenLink;
+        event IGraphicsBuilderEvents_PageSavedEventHandler PageSaved;
+        event IGraphicsBuilderEvents_PageUpdatedEventHandler PageUpdated;
+    }
+
     /// <summary>
     /// Dispatch-only event (source) interface: the editor raises these through IDispatch, so the
     /// GUID must match the editor's type library or no events arrive.
