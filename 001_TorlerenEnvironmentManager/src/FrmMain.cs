@@ -136,12 +136,14 @@ namespace Torleren.EnvironmentManager
         #region Version detection
 
         /// <summary>
-        /// Entry point for callers on other threads. It uses _instance directly, so Instance must
-        /// have been read at least once before. When called off the UI thread, the highlight is
-        /// queued with BeginInvoke and has not yet happened when this returns.
+        /// Entry point for callers on other threads. It does nothing until the main form exists.
+        /// When called off the UI thread, the highlight is queued with BeginInvoke and has not yet
+        /// happened when this returns.
         /// </summary>
         public static void HighlightActiveProductTS()
         {
+            if (_instance == null)
+                return;
             if (_instance.InvokeRequired)
             {
                 _instance.BeginInvoke((MethodInvoker)(() => _instance.HighlightActiveProduct()));
@@ -197,7 +199,7 @@ namespace Torleren.EnvironmentManager
         /// Text holds the display name, or the localised "unknown" or "none" word. Tag holds the
         /// active product's INI path, or an empty string. Other code relies on this split:
         /// RunProject and CaptureCommonFiles compare Text with product.Name, and
-        /// MakeActive_Completed looks products up by Tag.
+        /// MakeActive_Completed looks the active product up again.
         /// </summary>
         public string DetectActiveVersion()
         {
@@ -1350,7 +1352,7 @@ namespace Torleren.EnvironmentManager
                             frmProductProperties.ShowDialog();
                         }
 
-                        versionTree.SelectedNode.Name = product.INIPath; //assure that if the product name changes the name of the tree node does too
+                        versionTree.SelectedNode.Name = product.Name + product.NameDisplayAddOn; //assure that if the product name changes the name of the tree node does too
                         versionTree.SelectedNode.ToolTipText = product.INIPath;
                     }
                     #endregion Product properties
@@ -1572,7 +1574,7 @@ namespace Torleren.EnvironmentManager
             convertProjectsTaskSequence.AddTask(new Task("Convert/restore project I/O", new Task.TaskDelegate(ConvertProjectIO), true, new object[] { product, project }));
             convertProjectsTaskSequence.AddTask(new Task("Initialise GBA interface", new Task.TaskDelegate(packOperation.PrepareForUse), true, new object[] { null }));
             convertProjectsTaskSequence.AddTask(new Task("Pack project(s)", new Task.TaskDelegate(PackProjects), true, new object[] { product, project }));
-            convertProjectsTaskSequence.AddTask(new Task("Compile project", new Task.TaskDelegate(project.Compile), true, new object[0]));
+            convertProjectsTaskSequence.AddTask(new Task("Compile project", new Task.TaskDelegate(project.Compile), true, new object[] { true }));
             // The WatchMasterDBF value is read when the sequence is built, not when this task
             // runs. A change made in Options while the sequence is running is therefore not
             // applied here.
@@ -2268,6 +2270,7 @@ namespace Torleren.EnvironmentManager
         /// </summary>
         public void MakeActive(ScadaProduct product, RunWorkerCompletedEventHandler completionCallBack)
         {
+            BackgroundWorkerEx previousWorker = worker;
             if ( product.HasStoredCommonFiles == false )
             {
                 UserInterface.ShowMessage(String.Format("Make '{0}' active", product.Name), "Sorry, this product cannot be made active because there are no stored program files available.  Please capture or import a set of program files first.", MessageBoxIcon.Error);
@@ -2300,6 +2303,10 @@ namespace Torleren.EnvironmentManager
                 object[] parameters = new object[] { worker };
                 worker.RunWorkerAsync(parameters);
             }
+
+            // A refused swap still reports back, so that a caller waiting for it goes on.
+            if ((worker == previousWorker) && (completionCallBack != null))
+                completionCallBack(this, new RunWorkerCompletedEventArgs(null, null, true));
         }
 
         /// <summary>
@@ -2350,9 +2357,8 @@ namespace Torleren.EnvironmentManager
             // Then see if product activation completed succesfully
             if (bFinishedActivation)
             {
-                // txtActiveVersion.Tag holds the INI path written by DetectActiveVersion just
-                // above, so the product is looked up by INI path, not by display name.
-                ScadaProduct activatedProduct = ProductManager.Instance.Products[(string)txtActiveVersion.Tag];
+                // The product DetectActiveVersion just found active.
+                ScadaProduct activatedProduct = ProductManager.Instance.GetActiveProduct();
 
                 if (activatedProduct != null)
                 {

@@ -417,7 +417,7 @@ namespace Torleren.EnvironmentManager
                             Path.Combine(ProductManager.Instance.CommonFilesFolder, ProductManager.Instance.TorlerenFolder);
                     }
                     else
-                        result = Path.Combine(ProductManager.Instance.CommonFilesFolder, ProductManager.Instance.CiTechnologiesFolder);
+                        result = Path.Combine(ProductManager.Instance.CommonFilesFolder, ProductManager.Instance.TorlerenFolder);
                 }
                 return (result);
             }
@@ -1416,7 +1416,7 @@ namespace Torleren.EnvironmentManager
                             if (regProductVersion != null)
                             {
                                 // First pass: a registry entry whose DefaultINIPath INI has the
-                                // same bin folder wins, and its subkey name is returned as the
+                                // same bin folder wins, and its family's key name is returned as the
                                 // brand.
                                 string defaultINIPath = (string)regProductVersion.GetValue("DefaultINIPath", null);
                                 if (defaultINIPath != null && File.Exists(defaultINIPath))
@@ -1424,7 +1424,7 @@ namespace Torleren.EnvironmentManager
                                     string searchBinPath = CodeUtilities.GetINIString("CtEdit", "Bin", "", defaultINIPath);
                                     if (searchBinPath.ToLower() == binPath.ToLower())
                                     {
-                                        return (productVersion);
+                                        return (productFamily);
                                     }
                                 }
                             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace Torleren.EnvironmentManager
 {
@@ -35,14 +36,21 @@ namespace Torleren.EnvironmentManager
         }
 
         /// <summary>
-        /// Starts the sequence and returns at once.
+        /// Starts the sequence and returns at once. Without a message loop, as on the command line,
+        /// there is no window to keep responsive and none to Invoke on, so the tasks run to the
+        /// end on this thread before it returns.
         /// </summary>
-        public Thread ExecuteAsync()
+        public void ExecuteAsync()
         {
-            Thread thread = new Thread(Execute);
+            if (!Application.MessageLoop)
+            {
+                Execute();
+                return;
+            }
+
+            Thread thread = new Thread(() => Execute());
             thread.IsBackground = true;
             thread.Start();
-            return thread;
         }
 
         /// <summary>
