@@ -98,7 +98,7 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.True(plc1.IsPrimary);
             Assert.Equal("PLC1B", Assert.Single(plc1.StandbyDevices).Name);
             Assert.Equal("PLC1 (#1, MODBUS2, address 1, Primary)", plc1.SummaryText);
-            Assert.Equal("Disk1 (#2, DISK, address )", ioServer1.Ports[1].IODevices[0].SummaryText);
+            Assert.Equal("Disk1 (#2, DISK)", ioServer1.Ports[1].IODevices[0].SummaryText);
 
             // Tags of both projects, those of the included project counted on the device of the
             // project that includes it; the tag with no device is no point.

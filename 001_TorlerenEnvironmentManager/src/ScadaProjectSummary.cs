@@ -325,7 +325,9 @@ namespace Torleren.EnvironmentManager
 			{
 				get
 				{
-					string text = string.Format("{0} (#{1}, {2}, address {3}", Name, Number, Protocol, Address);
+					string text = string.Format("{0} (#{1}, {2}", Name, Number, Protocol);
+					if (Address.Length > 0)
+						text += ", address " + Address;
 					if (Mode.Length > 0)
 						text += ", " + Mode;
 					if (Memory.ToUpper() == "TRUE")
