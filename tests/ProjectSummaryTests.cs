@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Torleren.EnvironmentManager.Tests
@@ -125,6 +127,27 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Equal(4, single.Trend.PeriodicTrendCount);
             Assert.Equal(3, single.Alarm.TotalAlarmCount);
             Assert.Equal(0, single.Mimic.PageCount);
+        }
+
+        [Fact]
+        public void RichTextExportKeepsTheLinesInOrderAroundTheImages()
+        {
+            using (RichTextBoxWithImages rtf = new RichTextBoxWithImages())
+            using (RichTextBox saved = new RichTextBox())
+            using (Bitmap icon = new Bitmap(16, 16))
+            {
+                rtf.InsertTextAsRtf("Directory: C:\\\\P\r\n");
+                rtf.InsertTextAsRtf("  ");
+                rtf.InsertImage(icon);
+                rtf.InsertTextAsRtf(" Clusters: 1 \r\n");
+
+                // Read back as the saved file is: the escaped backslash is one, and the picture sits
+                // between the indent and the text.
+                saved.Rtf = rtf.Rtf;
+                Assert.Equal("Directory: C:\\P", saved.Lines[0]);
+                Assert.StartsWith("  ", saved.Lines[1]);
+                Assert.EndsWith(" Clusters: 1 ", saved.Lines[1]);
+            }
         }
     }
 }
