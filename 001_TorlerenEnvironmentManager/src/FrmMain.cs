@@ -328,7 +328,8 @@ namespace Torleren.EnvironmentManager
         #region Form controls - Main menu event handlers
         /// <summary>
         /// Returns true when quitting is refused; FrmMain_FormClosing uses the value as e.Cancel.
-        /// Tree state, the product list and the window position are saved before Application.Exit.
+        /// Tree state, the product list and the window position are saved; the closing main form
+        /// then ends the program.
         /// </summary>
         private bool Quit()
         {
@@ -342,13 +343,12 @@ namespace Torleren.EnvironmentManager
             SaveVersionTreeState();
             ProductManager.Instance.Save();
             SaveWindowPosition();
-            Application.Exit();
             return false;
         }
 
         private void programExitMenuItem_Click(object sender, EventArgs e)
         {
-            Quit();
+            Close();
         }
 
         private void programAboutMenuItem_Click(object sender, EventArgs e)
