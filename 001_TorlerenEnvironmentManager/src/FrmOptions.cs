@@ -9,8 +9,7 @@ namespace Torleren.EnvironmentManager
     public partial class FrmOptions : Form
     {
         /// <summary>
-        /// Shares the one instance with Settings.Default, so the path TextChanged handlers and this
-        /// form edit the same object.
+        /// Shares the one instance with Settings.Default; only OK copies the controls into it.
         /// </summary>
         private Settings settings;
         private BidirHashtable<string, string> languageSymbols;
@@ -148,8 +147,6 @@ namespace Torleren.EnvironmentManager
             settings.ScanAtStartup = checkScanAtStartup.Checked;
             settings.MinorVersionSupport = checkMinorVersionSupport.Checked;
             settings.ListGlobalStore = checkListGlobalStore.Checked;
-            // Trimming here overrides the untrimmed text that the TextChanged handler has already
-            // stored.
             settings.GlobalStorePath = textGlobalStorePath.Text.Trim();
             settings.CustomCopyPath = textBoxCustomFilePath.Text.Trim();
 
@@ -195,9 +192,7 @@ namespace Torleren.EnvironmentManager
 
         private void textGlobalStorePath_TextChanged(object sender, EventArgs e)
         {
-            // Writes into the shared settings object on every keystroke, before OK is pressed.
-            // Only Save persists it.
-            Settings.Default.GlobalStorePath = textGlobalStorePath.Text;
+
         }
 
         private void buttonGlobalStorePath_Click(object sender, EventArgs e)
@@ -207,9 +202,7 @@ namespace Torleren.EnvironmentManager
 
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.GlobalStorePath = Path.GetFullPath(this.folderBrowserDialog1.SelectedPath);
-                // Setting Text raises TextChanged, which stores the same value again.
-                this.textGlobalStorePath.Text = Settings.Default.GlobalStorePath;
+                this.textGlobalStorePath.Text = Path.GetFullPath(this.folderBrowserDialog1.SelectedPath);
             }
         }
 
@@ -219,14 +212,13 @@ namespace Torleren.EnvironmentManager
 
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.CustomCopyPath = Path.GetFullPath(this.folderBrowserDialog1.SelectedPath);
-                this.textBoxCustomFilePath.Text = Settings.Default.CustomCopyPath;
+                this.textBoxCustomFilePath.Text = Path.GetFullPath(this.folderBrowserDialog1.SelectedPath);
             }
         }
 
         private void textBoxCustomFilePath_TextChanged(object sender, EventArgs e)
         {
-            Settings.Default.CustomCopyPath = textBoxCustomFilePath.Text;
+
         }
     }
 }

@@ -1,0 +1,88 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Torleren.EnvironmentManager.Tests
+{
+    public class OptionsTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void OkSavesTheOptionTheDialogShows()
+        {
+            bool before = Settings.Default.ShowSystemProjects;
+            try
+            {
+                using (FrmOptions options = new FrmOptions())
+                {
+                    options.Show();
+                    CheckBox box = Find<CheckBox>(options, "checkShowSystemProjects");
+                    Assert.Equal(before, box.Checked);
+
+                    box.Checked = !before;
+                    Find<Button>(options, "btnOK").PerformClick();
+                }
+
+                // Reload drops anything that Save did not write.
+                Settings.Default.Reload();
+                Assert.Equal(!before, Settings.Default.ShowSystemProjects);
+            }
+            finally
+            {
+                Settings.Default.ShowSystemProjects = before;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void CancelKeepsNothingTyped()
+        {
+            string before = Settings.Default.GlobalStorePath;
+            using (FrmOptions options = new FrmOptions())
+            {
+                options.Show();
+                Find<TextBox>(options, "textGlobalStorePath").Text = "/somewhere/else";
+                Find<Button>(options, "btnCancel").PerformClick();
+            }
+
+            Assert.Equal(before, Settings.Default.GlobalStorePath);
+        }
+
+        [Fact]
+        public void FullMiniDumpTogglesItsCheckAndRegistryValue()
+        {
+            const string keyName = @"SOFTWARE\Torleren\CiDebugHelp\Torleren32";
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(keyName);
+            object before = (key == null) ? null : key.GetValue("MiniDumpType");
+            try
+            {
+                ToolStripMenuItem troubleshooting = (ToolStripMenuItem)FrmMain.Instance.MainMenuStrip.Items["troubleshootingToolStripMenuItem"];
+                ToolStripMenuItem fullMiniDump = (ToolStripMenuItem)troubleshooting.DropDownItems["fullminidumpToolStripMenuItem"];
+                bool wasChecked = fullMiniDump.Checked;
+
+                fullMiniDump.PerformClick();
+                Assert.Equal(!wasChecked, fullMiniDump.Checked);
+                Assert.Equal(wasChecked ? 1 : 3, Registry.CurrentUser.OpenSubKey(keyName).GetValue("MiniDumpType"));
+
+                fullMiniDump.PerformClick();
+                Assert.Equal(wasChecked, fullMiniDump.Checked);
+                Assert.Equal(wasChecked ? 3 : 1, Registry.CurrentUser.OpenSubKey(keyName).GetValue("MiniDumpType"));
+            }
+            finally
+            {
+                if (before != null)
+                {
+                    Registry.CurrentUser.CreateSubKey(keyName).SetValue("MiniDumpType", before, RegistryValueKind.DWord);
+                }
+                else
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(keyName, false);
+                }
+            }
+        }
+    }
+}
