@@ -211,7 +211,7 @@ namespace Torleren.EnvironmentManager
 
           // Entries that resolve outside restorePath, such as names with "..", are skipped as well
           // as those not matching the filter.
-          if (entryName.StartsWith(fileFilter,
+          if (zipEntry.Name.StartsWith(fileFilter,
                                    StringComparison.CurrentCultureIgnoreCase) &&
               IsPathInsideFolder(outputFilePath, restorePath))
           {

@@ -213,7 +213,7 @@ namespace Torleren.EnvironmentManager
                         CodeUtilities.RemoveReadOnlyAttributeFromDirectory(localPath, true);
                         Directory.Delete(localPath, true);
                     }
-                    archive.Import(importFileName, localPath, productDirList[iIndex]);
+                    archive.Import(importFileName, storePath, productDirList[iIndex] + "/");
 
 					worker.StepCompleted();
 					worker.PopMessage();
