@@ -242,7 +242,7 @@ namespace Torleren.EnvironmentManager
 
 					foreach (string dir in dirs)
 					{
-						Directory.Delete(dir);
+						Directory.Delete(dir, true);
 					}
 				}
 

@@ -88,9 +88,9 @@ namespace Torleren.EnvironmentManager
 
 			// Only the literal 0 converts implicitly to the enum, which is what lets the false
 			// branch compile.
-			flags |= checkSubDirectories.Checked ? CTZArchive.OperationFlags.RecurseDirectories : 0;
-			flags |= checkINI.Checked ? CTZArchive.OperationFlags.IncludeIniFile : 0;
-			flags |= checkCompiled.Checked ? CTZArchive.OperationFlags.IncludeCompiled : 0;
+			flags |= checkSubDirectories.Checked ? CTZArchive.OperationFlags.OP_SUBDIRECTORIES : 0;
+			flags |= checkINI.Checked ? CTZArchive.OperationFlags.OP_SYSTEM_FILES : 0;
+			flags |= checkCompiled.Checked ? CTZArchive.OperationFlags.OP_COMPILED_FILES : 0;
 
 			return flags;
 		}

@@ -145,7 +145,6 @@ namespace Torleren.EnvironmentManager
             this.btnCancel.AccessibleName = null;
             resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.BackgroundImage = null;
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Font = null;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.UseVisualStyleBackColor = true;
@@ -228,7 +227,6 @@ namespace Torleren.EnvironmentManager
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = null;
-            this.CancelButton = this.btnCancel;
             this.Controls.Add(this.lblScanProgress);
             this.Controls.Add(this.lblResults);
             this.Controls.Add(this.resultsList);
