@@ -85,7 +85,7 @@ namespace Torleren.EnvironmentManager
         {
             string disks = "";
             foreach (string disk in fixedDisks)
-                disks += disk.Substring(0,2) + ", ";
+                disks += disk.TrimEnd('\\') + ", ";
             if (disks.Length > 0)
                 disks = disks.Substring(0, disks.Length - 2);
             else
