@@ -337,6 +337,9 @@ namespace Torleren.EnvironmentManager
                             ScadaProject project = startRunTimeProduct.GetProject(runProjectName);
                             if (project != null)
                             {
+                                // The run's tasks are invoked on the main form, which needs a
+                                // window handle for that even though it is never shown here.
+                                IntPtr handle = FrmMain.Instance.Handle;
                                 project.Run();
                             }
                             else
