@@ -175,6 +175,54 @@ static unsigned copy_out(char *buf, unsigned size, const char *text, size_t len)
     return (unsigned)len;
 }
 
+/* Adds an item to a list of NUL-terminated items that ends with another NUL. A list that does not
+   fit in size bytes is cut, and its count becomes size - 2, as Windows answers; returns 0 then. */
+static int list_add(char *buf, unsigned size, unsigned *n, const char *item, size_t len)
+{
+    if (*n + len + 2 > size)
+    {
+        memcpy(buf + *n, item, size - 2 - *n);
+        *n = size - 2;
+        return 0;
+    }
+    memcpy(buf + *n, item, len);
+    *n += (unsigned)len;
+    buf[(*n)++] = '\0';
+    return 1;
+}
+
+static unsigned list_end(char *buf, unsigned size, unsigned n)
+{
+    buf[n] = '\0';
+    if (n + 1 < size)
+        buf[n + 1] = '\0';
+    return n;
+}
+
+/* Without a section, the names of all sections; without a key, the names of the section's keys. */
+static unsigned list_names(ini_t *ini, const char *section, char *buf, unsigned size)
+{
+    unsigned n = 0;
+    int sec = section ? find_section(ini, section) : -1, i;
+
+    if (size < 2 || (section && sec < 0))
+        return size ? list_end(buf, size, 0) : 0;
+    for (i = sec + 1; i < ini->count && (!section || !is_header(ini->lines[i])); i++)
+    {
+        size_t len;
+        const char *s = trim(ini->lines[i], &len), *end;
+        if (!section && len > 0 && *s == '[' && (end = memchr(s, ']', len)))
+            s = trim_n(s + 1, (size_t)(end - s - 1), &len);
+        else if (section && (end = memchr(s, '=', len)) && *s != ';')
+            s = trim_n(s, (size_t)(end - s), &len);
+        else
+            continue;
+        if (!list_add(buf, size, &n, s, len))
+            break;
+    }
+    return list_end(buf, size, n);
+}
+
 unsigned GetPrivateProfileString(const char *section, const char *key, const char *def,
                                  char *buf, unsigned size, const char *file)
 {
@@ -185,8 +233,14 @@ unsigned GetPrivateProfileString(const char *section, const char *key, const cha
     int sec;
 
     ini_load(&ini, file);
+    if (!section || !key)
+    {
+        n = list_names(&ini, section, buf, size);
+        ini_free(&ini);
+        return n;
+    }
     sec = find_section(&ini, section);
-    if (sec >= 0 && key)
+    if (sec >= 0)
         find_key(&ini, sec, key, &value);
     if (value)
     {
@@ -211,46 +265,70 @@ unsigned GetPrivateProfileString(const char *section, const char *key, const cha
     return n;
 }
 
+static void ini_remove(ini_t *ini, int at, int count)
+{
+    int i;
+    for (i = at; i < at + count; i++)
+        free(ini->lines[i]);
+    memmove(ini->lines + at, ini->lines + at + count, (ini->count - at - count) * sizeof(char *));
+    ini->count -= count;
+}
+
+/* Without a key the section goes; without a value the key goes. */
 int WritePrivateProfileString(const char *section, const char *key, const char *value,
                               const char *file)
 {
     ini_t ini;
     const char *old;
     char *line;
-    int sec, at, ok;
+    size_t len;
+    int sec, at, end, ok;
 
+    if (!section)
+        return 0;
     ini_load(&ini, file);
-    line = malloc(strlen(key) + strlen(value) + 2);
     sec = find_section(&ini, section);
-    if (sec < 0)
+    for (end = sec + 1; sec >= 0 && end < ini.count && !is_header(ini.lines[end]); end++)
+        ;
+    at = sec >= 0 && key ? find_key(&ini, sec, key, &old) : -1;
+    if (!key || !value)
     {
-        char *header = malloc(strlen(section) + 3);
-        sprintf(header, "[%s]", section);
-        ini_insert(&ini, ini.count, header);
-        free(header);
-        sec = ini.count - 1;
+        if (!key ? sec < 0 : at < 0)
+        {
+            ini_free(&ini);
+            return 1;
+        }
+        if (!key)
+            ini_remove(&ini, sec, end - sec);
+        else
+            ini_remove(&ini, at, 1);
     }
-    at = find_key(&ini, sec, key, &old);
-    if (at >= 0)
+    else if (at >= 0)
     {
         /* The key keeps the spelling it has in the file. */
-        size_t len;
         const char *name = trim_n(ini.lines[at], (size_t)(old - 1 - ini.lines[at]), &len);
-        line = realloc(line, len + strlen(value) + 2);
+        line = malloc(len + strlen(value) + 2);
         sprintf(line, "%.*s=%s", (int)len, name, value);
         free(ini.lines[at]);
         ini.lines[at] = line;
     }
     else
     {
+        if (sec < 0)
+        {
+            line = malloc(strlen(section) + 3);
+            sprintf(line, "[%s]", section);
+            ini_insert(&ini, ini.count, line);
+            free(line);
+            sec = ini.count - 1;
+            end = ini.count;
+        }
         /* A new key goes after the last line of its section that is not blank. */
-        size_t len;
-        for (at = sec + 1; at < ini.count && !is_header(ini.lines[at]); at++)
-            ;
-        while (at > sec + 1 && (trim(ini.lines[at - 1], &len), len == 0))
-            at--;
+        while (end > sec + 1 && (trim(ini.lines[end - 1], &len), len == 0))
+            end--;
+        line = malloc(strlen(key) + strlen(value) + 2);
         sprintf(line, "%s=%s", key, value);
-        ini_insert(&ini, at, line);
+        ini_insert(&ini, end, line);
         free(line);
     }
     ok = ini_save(&ini, file);
@@ -268,27 +346,15 @@ unsigned GetPrivateProfileSection(const char *section, char *buf, unsigned size,
         return 0;
     ini_load(&ini, file);
     sec = find_section(&ini, section);
-    /* Each line of the section, comments and blank lines left out, ends with a NUL; the list
-       ends with another. A list that does not fit is cut and its count is size - 2. */
+    /* Each line of the section, comments and blank lines left out. */
     for (i = sec + 1; sec >= 0 && i < ini.count && !is_header(ini.lines[i]); i++)
     {
         size_t len;
         const char *s = trim(ini.lines[i], &len);
-        if (len == 0 || *s == ';')
-            continue;
-        if (n + len + 2 > size)
-        {
-            memcpy(buf + n, s, size - 2 - n);
-            n = size - 2;
+        if (len > 0 && *s != ';' && !list_add(buf, size, &n, s, len))
             break;
-        }
-        memcpy(buf + n, s, len);
-        n += (unsigned)len;
-        buf[n++] = '\0';
     }
-    buf[n] = '\0';
-    if (n + 1 < size)
-        buf[n + 1] = '\0';
+    list_end(buf, size, n);
     ini_free(&ini);
     return n;
 }
