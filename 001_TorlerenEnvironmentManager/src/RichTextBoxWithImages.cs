@@ -1,6 +1,5 @@
 namespace Torleren.EnvironmentManager
 {
-    using System;
     using System.IO;
     using System.Text;
     using System.Drawing;
@@ -8,46 +7,47 @@ namespace Torleren.EnvironmentManager
     using System.Windows.Forms;
 
     /// <summary>
-    /// A rich text box that text and images are added to one after another, used to build a
-    /// document to save.
+    /// A rich text box that text and images are added to one after another, at the end, to build
+    /// a document to save.
     /// </summary>
     public class RichTextBoxWithImages : RichTextBox
     {
         /// <summary>
-        /// The body of the document, everything between its header and its closing brace. The
-        /// whole document is set again after each addition, so each part ends up in order at the
-        /// end with its line breaks, also where inserting at the selection would not.
-        /// </summary>
-        private StringBuilder rtfBody = new StringBuilder();
-
-        /// <summary>
-        /// Adds text that is read as RTF, so a backslash or a brace in it must already be escaped.
-        /// Line breaks become paragraph ends; characters outside ASCII are written as \u codes.
+        /// Adds text at the end that is read as RTF, so a backslash or a brace in it must already
+        /// be escaped. Characters outside ASCII are written as \u codes. Each line break is added
+        /// as plain text: Mono drops the paragraph ends that come inside inserted RTF when it
+        /// saves the document.
         /// </summary>
         /// <param name="text">The text to add.</param>
         public void InsertTextAsRtf(string text)
         {
-            foreach (char c in text.Replace("\r\n", "\n"))
+            string[] lines = text.Replace("\r\n", "\n").Split('\n');
+            for (int i = 0; i < lines.Length; i++)
             {
-                if (c == '\n')
+                this.Select(this.TextLength, 0);
+                if (i > 0)
                 {
-                    rtfBody.Append(@"\par ");
+                    this.SelectedText = "\n";
                 }
-                else if (c > 127)
+                if (lines[i].Length > 0)
                 {
-                    rtfBody.AppendFormat(@"\u{0}?", (short)c);
-                }
-                else
-                {
-                    rtfBody.Append(c);
+                    StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi ");
+                    foreach (char c in lines[i])
+                    {
+                        if (c > 127)
+                            rtf.AppendFormat(@"\u{0}?", (short)c);
+                        else
+                            rtf.Append(c);
+                    }
+                    this.SelectedRtf = rtf.Append("}").ToString();
                 }
             }
-            this.Rtf = @"{\rtf1\ansi " + rtfBody + "}";
         }
 
         /// <summary>
         /// Adds the image as an RTF picture holding the device-independent bitmap in hex, shown at
-        /// its size in pixels on a 96 dpi screen.
+        /// its size in pixels on a 96 dpi screen. Mono's rich text box skips such pictures, so
+        /// there the saved document has none.
         /// </summary>
         /// <param name="image">The image to add.</param>
         public void InsertImage(Image image)
@@ -62,14 +62,15 @@ namespace Torleren.EnvironmentManager
 
             // 1 pixel at 96 dpi is 15 twips. The picture data is the bitmap file without its
             // 14-byte file header.
-            rtfBody.AppendFormat(@"{{\pict\dibitmap0\picw{0}\pich{1}\picwgoal{2}\pichgoal{3} ",
+            StringBuilder rtf = new StringBuilder();
+            rtf.AppendFormat(@"{{\rtf1\ansi {{\pict\dibitmap0\picw{0}\pich{1}\picwgoal{2}\pichgoal{3} ",
                 image.Width, image.Height, image.Width * 15, image.Height * 15);
             for (int i = 14; i < bitmapFile.Length; i++)
             {
-                rtfBody.Append(bitmapFile[i].ToString("x2"));
+                rtf.Append(bitmapFile[i].ToString("x2"));
             }
-            rtfBody.Append("}");
-            this.Rtf = @"{\rtf1\ansi " + rtfBody + "}";
+            this.Select(this.TextLength, 0);
+            this.SelectedRtf = rtf.Append("}}").ToString();
         }
     }
 }
