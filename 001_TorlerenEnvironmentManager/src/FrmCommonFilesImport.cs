@@ -70,7 +70,7 @@ namespace Torleren.EnvironmentManager
 				{
 					// Archive entries are expected as "<set folder>/<path>". Only the first path
 					// segment names the set.
-					int n = i.IndexOf(Path.AltDirectorySeparatorChar);
+					int n = i.IndexOf('/');
 					if (n < 0)
 					{
 						// assume not an ECF archive

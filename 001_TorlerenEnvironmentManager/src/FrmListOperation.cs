@@ -87,15 +87,15 @@ namespace Torleren.EnvironmentManager
 		}
 
 		/// <summary>
-		/// Checks are read on MouseUp and KeyPress because ItemCheck fires before CheckedItems
-		/// changes.
+		/// Checks are read on MouseUp and KeyUp because ItemCheck fires before CheckedItems
+		/// changes, and Mono raises KeyPress before the space key toggles the check.
 		/// </summary>
 		private void itemListBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			UpdateStartBtn();
 		}
 
-		private void itemListBox_KeyPress(object sender, KeyPressEventArgs e)
+		private void itemListBox_KeyUp(object sender, KeyEventArgs e)
 		{
 			UpdateStartBtn();
 		}
@@ -131,7 +131,7 @@ namespace Torleren.EnvironmentManager
             this.itemListBox.Size = new System.Drawing.Size(376, 214);
             this.itemListBox.TabIndex = 0;
             this.itemListBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.itemListBox_MouseUp);
-            this.itemListBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.itemListBox_KeyPress);
+            this.itemListBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.itemListBox_KeyUp);
             // 
             // btnSelectAll
             // 
