@@ -80,7 +80,9 @@ namespace Torleren.EnvironmentManager.Tests
                 {
                     form.Enumerate();
                     Assert.Equal(new object[] { "7.20 Test (7.20.1234.000)", "7.20 Test (7.20.1234.000) old" }, new ArrayList(form.List.Items).ToArray());
+                    // A set is listed checked when a known product has its version.
                     form.List.SetItemChecked(0, true);
+                    form.List.SetItemChecked(1, false);
                     ((CheckBox)form.Controls["checkToGlobalStore"]).Checked = true;
                     form.Import();
                 }
