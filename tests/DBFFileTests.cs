@@ -53,6 +53,22 @@ namespace Torleren.EnvironmentManager.Tests
         }
 
         [Fact]
+        public void ProductListsTheProjectsOfItsMasterTableAndMarksTheIncludedOnes()
+        {
+            // The stand-in installation (stubs/standin/layout): "example" includes "library".
+            string ini = Path.Combine(Environment.GetEnvironmentVariable("EM_STANDIN"), "v730", "config", "torleren.ini");
+            ScadaProduct product = new ScadaProduct(ini);
+
+            product.EnumerateProjects();
+
+            Assert.Equal(new[] { "example", "library" }, product.Projects.ConvertAll(p => p.Name));
+            Assert.Equal(Path.Combine(product.UserPath, "library"), product.Projects[1].Directory);
+            Assert.Equal(new[] { "library" }, product.Projects[0].IncludedProjects);
+            Assert.False(product.Projects[0].IsIncluded);
+            Assert.True(product.Projects[1].IsIncluded);
+        }
+
+        [Fact]
         public void RestoreStatementsReplaceTheMasterRowOfAPath()
         {
             string master = Path.Combine(folder, "master.dbf");
