@@ -1052,10 +1052,6 @@ namespace Torleren.EnvironmentManager
             try
             {
                 worker.PushMessage("Deleting common program files... ");
-                // The live common-files folder is emptied before the stored set is copied in, so
-                // files that exist only in the old live set do not survive the swap.
-                CodeUtilities.DirDelete(CommonFilesLiveFolder, false);
-
                 // Only the top-level common copy passes commonFlag=true, so only that pass
                 // unregisters and registers COM files; the custom copy and the EM_* subfolders are
                 // copied without registration.
@@ -1078,7 +1074,7 @@ namespace Torleren.EnvironmentManager
                     //for the new OPC only register the interface, for up to Version 7.2 and eartlier register the actual DLL
                     if (ShortVersionDouble < 7.3)
                         {
-                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "opccomn_ps.dll"), false);
+                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "opccomn_ps.dll"), true);
                             worker.StepCompleted();
                             if (worker.CancellationPending)
                             {
@@ -1086,7 +1082,7 @@ namespace Torleren.EnvironmentManager
                                 return;
                             }
                         
-                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "opcproxy.dll"), false);
+                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "opcproxy.dll"), true);
                             worker.StepCompleted();
                             if (worker.CancellationPending)
                             {
@@ -1094,7 +1090,7 @@ namespace Torleren.EnvironmentManager
                                 return;
                             }
 
-                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "CtOpc32.dll"), false);
+                            CodeUtilities.RegisterFile(Path.Combine(BinPath, "CtOpc32.dll"), true);
                             worker.StepCompleted();
                             worker.PopMessage();
                         }
@@ -1155,14 +1151,14 @@ namespace Torleren.EnvironmentManager
                         e.Cancel = true;
                         return;
                     }
-                    CodeUtilities.RegisterFile(Path.Combine(BinPath, "CiBACnetDrv.dll"), false);
+                    CodeUtilities.RegisterFile(Path.Combine(BinPath, "CiBACnetDrv.dll"), true);
                     worker.StepCompleted();
                     if (worker.CancellationPending)
                     {
                         e.Cancel = true;
                         return;
                     }
-                    CodeUtilities.RegisterFile(Path.Combine(BinPath, "CiBACnetTagBrowse.dll"), false);
+                    CodeUtilities.RegisterFile(Path.Combine(BinPath, "CiBACnetTagBrowse.dll"), true);
                     worker.StepCompleted();
                     if (worker.CancellationPending)
                     {
@@ -1767,6 +1763,14 @@ namespace Torleren.EnvironmentManager
                     }
                     worker.PopMessage();
                 }
+            }
+
+            if (commonFlag)
+            {
+                // The live common-files folder is emptied, once its files are unregistered, before
+                // the stored set is copied in, so files that exist only in the old live set do not
+                // survive the swap.
+                CodeUtilities.DirDelete(destinationFolder, false);
             }
 
             worker.PushMessage(commonFlag ? "Copying program files... " : "Copying other files...");

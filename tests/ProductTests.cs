@@ -1,0 +1,86 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace Torleren.EnvironmentManager.Tests
+{
+    /// <summary>
+    /// Make active and capture of a version, on a stand-in installation of 7.30 (active) and 8.00
+    /// laid out in a temp folder by stubs/standin/layout, with its own live and stored program files.
+    /// </summary>
+    public class ProductTests : IDisposable
+    {
+        private const string LiveVariable = "CommonProgramFiles";
+        private readonly string root = Path.Combine(Path.GetTempPath(), "product" + Guid.NewGuid().ToString("N"));
+        private readonly string liveBefore = Environment.GetEnvironmentVariable(LiveVariable);
+
+        public ProductTests()
+        {
+            // tests/bin/Debug/net48 -> stubs/standin/layout
+            string layout = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProductTests).Assembly.Location),
+                                                          "../../../../stubs/standin/layout"));
+            Process process = Process.Start(new ProcessStartInfo(layout, "\"" + root + "\"") { UseShellExecute = false });
+            process.WaitForExit();
+            Assert.Equal(0, process.ExitCode);
+            Environment.SetEnvironmentVariable(LiveVariable, Path.Combine(root, "commonfiles"));
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable(LiveVariable, liveBefore);
+            Directory.Delete(root, true);
+        }
+
+        private ScadaProduct Product(string folder, string version)
+        {
+            return new ScadaProduct(Path.Combine(root, folder, "config", "torleren.ini"),
+                                    Path.Combine(root, "storedprogramfiles", version.Substring(0, 4) + "_(" + version + ")"));
+        }
+
+        private static DoWorkEventArgs Work()
+        {
+            BackgroundWorkerEx worker = new BackgroundWorkerEx();
+            worker.WorkerReportsProgress = true;
+            return new DoWorkEventArgs(new object[] { worker });
+        }
+
+        [Fact]
+        public void MakeActiveSwapsInTheStoredSetAndRegistersIt()
+        {
+            ScadaProduct v800 = Product("v800", "8.00.2345.000");
+            Assert.False(v800.IsVersionActive);
+            File.Delete(Path.Combine(v800.BinPath, "MODNET.dll"));
+            string log = Environment.GetEnvironmentVariable("EM_STUB_LOG");
+            long logLength = File.Exists(log) ? new FileInfo(log).Length : 0;
+
+            DoWorkEventArgs e = Work();
+            Settings.Default.UnregisterDLLs = true;
+            Settings.Default.RegisterBacNet = true;
+            try
+            {
+                v800.MakeActive(null, e);
+            }
+            finally
+            {
+                Settings.Default.UnregisterDLLs = false;
+                Settings.Default.RegisterBacNet = false;
+            }
+
+            Assert.Null(e.Result);
+            Assert.False(e.Cancel);
+            Assert.Equal("8.00.2345.000", CodeUtilities.GetFileVersionString(Path.Combine(v800.CommonFilesLiveFolder, "CiDebugHelp.dll")));
+            Assert.True(File.Exists(Path.Combine(v800.BinPath, "MODNET.dll")));
+            v800.SetInstalledStatus();
+            Assert.True(v800.IsVersionActive);
+            Assert.False(Product("v730", "7.30.1234.000").IsVersionActive);
+            string logged = File.ReadAllText(log).Substring((int)logLength);
+            // The 7.30 file is unregistered before it is replaced, then the 8.00 one registered.
+            string live = Path.Combine(v800.CommonFilesLiveFolder, "CiDebugHelp.dll");
+            Assert.True(logged.IndexOf("regsvr32 /s /u " + live) < logged.IndexOf("regsvr32 /s " + live));
+            Assert.Contains("regsvr32 /s /u " + live, logged);
+            Assert.Contains("regsvr32 /s " + Path.Combine(v800.BinPath, "CiBACnetDrv.dll"), logged);
+        }
+    }
+}
