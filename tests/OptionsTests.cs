@@ -14,27 +14,27 @@ namespace Torleren.EnvironmentManager.Tests
         [Fact]
         public void OkSavesTheOptionTheDialogShows()
         {
-            bool before = Settings.Default.ShowSystemProjects;
+            // Every value at its default, as for a new user.
+            Settings.Default.Reset();
             try
             {
                 using (FrmOptions options = new FrmOptions())
                 {
                     options.Show();
                     CheckBox box = Find<CheckBox>(options, "checkShowSystemProjects");
-                    Assert.Equal(before, box.Checked);
+                    Assert.False(box.Checked);
 
-                    box.Checked = !before;
+                    box.Checked = true;
                     Find<Button>(options, "btnOK").PerformClick();
                 }
 
                 // Reload drops anything that Save did not write.
                 Settings.Default.Reload();
-                Assert.Equal(!before, Settings.Default.ShowSystemProjects);
+                Assert.True(Settings.Default.ShowSystemProjects);
             }
             finally
             {
-                Settings.Default.ShowSystemProjects = before;
-                Settings.Default.Save();
+                Settings.Default.Reset();
             }
         }
 
