@@ -137,16 +137,21 @@ namespace Torleren.EnvironmentManager.Tests
             using (Bitmap icon = new Bitmap(16, 16))
             {
                 rtf.InsertTextAsRtf("Directory: C:\\\\P\r\n");
+                // A root node: its icon starts an empty line.
+                rtf.InsertTextAsRtf("");
+                rtf.InsertImage(icon);
+                rtf.InsertTextAsRtf(" example \r\n");
                 rtf.InsertTextAsRtf("  ");
                 rtf.InsertImage(icon);
                 rtf.InsertTextAsRtf(" Clusters: 1 \r\n");
 
-                // Read back as the saved file is: the escaped backslash is one, and the picture sits
-                // between the indent and the text.
+                // Read back as the saved file is: the escaped backslash is one, and each picture
+                // sits between the indent and the text.
                 saved.Rtf = rtf.Rtf;
                 Assert.Equal("Directory: C:\\P", saved.Lines[0]);
-                Assert.StartsWith("  ", saved.Lines[1]);
-                Assert.EndsWith(" Clusters: 1 ", saved.Lines[1]);
+                Assert.EndsWith(" example ", saved.Lines[1]);
+                Assert.StartsWith("  ", saved.Lines[2]);
+                Assert.EndsWith(" Clusters: 1 ", saved.Lines[2]);
             }
         }
     }

@@ -13,6 +13,13 @@ namespace Torleren.EnvironmentManager
     public class RichTextBoxWithImages : RichTextBox
     {
         /// <summary>
+        /// The RTF of the pictures added since the last text. They go into the document together
+        /// with the next text: Mono's rich text box fails on inserted RTF that adds no character
+        /// to an empty line, which a picture it skips does.
+        /// </summary>
+        private StringBuilder pendingPictures = new StringBuilder();
+
+        /// <summary>
         /// Adds text at the end that is read as RTF, so a backslash or a brace in it must already
         /// be escaped. Characters outside ASCII are written as \u codes. Each line break is added
         /// as plain text: Mono drops the paragraph ends that come inside inserted RTF when it
@@ -32,6 +39,8 @@ namespace Torleren.EnvironmentManager
                 if (lines[i].Length > 0)
                 {
                     StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi ");
+                    rtf.Append(pendingPictures);
+                    pendingPictures.Length = 0;
                     foreach (char c in lines[i])
                     {
                         if (c > 127)
@@ -46,8 +55,8 @@ namespace Torleren.EnvironmentManager
 
         /// <summary>
         /// Adds the image as an RTF picture holding the device-independent bitmap in hex, shown at
-        /// its size in pixels on a 96 dpi screen. Mono's rich text box skips such pictures, so
-        /// there the saved document has none.
+        /// its size in pixels on a 96 dpi screen, in front of the text added next. Mono's rich text
+        /// box skips such pictures, so there the saved document has none.
         /// </summary>
         /// <param name="image">The image to add.</param>
         public void InsertImage(Image image)
@@ -62,15 +71,13 @@ namespace Torleren.EnvironmentManager
 
             // 1 pixel at 96 dpi is 15 twips. The picture data is the bitmap file without its
             // 14-byte file header.
-            StringBuilder rtf = new StringBuilder();
-            rtf.AppendFormat(@"{{\rtf1\ansi {{\pict\dibitmap0\picw{0}\pich{1}\picwgoal{2}\pichgoal{3} ",
+            pendingPictures.AppendFormat(@"{{\pict\dibitmap0\picw{0}\pich{1}\picwgoal{2}\pichgoal{3} ",
                 image.Width, image.Height, image.Width * 15, image.Height * 15);
             for (int i = 14; i < bitmapFile.Length; i++)
             {
-                rtf.Append(bitmapFile[i].ToString("x2"));
+                pendingPictures.Append(bitmapFile[i].ToString("x2"));
             }
-            this.Select(this.TextLength, 0);
-            this.SelectedRtf = rtf.Append("}}").ToString();
+            pendingPictures.Append("}");
         }
     }
 }
