@@ -420,6 +420,7 @@ HRESULT StgOpenStorage(const WCHAR *name, void *priority, unsigned mode, void *e
     (void)reserved;
 
     *out = NULL;
+    g_strdelimit(path, "\\", '/'); /* Windows takes "\" as a separator too */
     if (!(input = gsf_input_stdio_new(path, NULL)))
     {
         g_free(path);
