@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Torleren.EnvironmentManager.Tests
@@ -98,7 +100,7 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.True(plc1.IsPrimary);
             Assert.Equal("PLC1B", Assert.Single(plc1.StandbyDevices).Name);
             Assert.Equal("PLC1 (#1, MODBUS2, address 1, Primary)", plc1.SummaryText);
-            Assert.Equal("Disk1 (#2, DISK, address )", ioServer1.Ports[1].IODevices[0].SummaryText);
+            Assert.Equal("Disk1 (#2, DISK)", ioServer1.Ports[1].IODevices[0].SummaryText);
 
             // Tags of both projects, those of the included project counted on the device of the
             // project that includes it; the tag with no device is no point.
@@ -125,6 +127,27 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Equal(4, single.Trend.PeriodicTrendCount);
             Assert.Equal(3, single.Alarm.TotalAlarmCount);
             Assert.Equal(0, single.Mimic.PageCount);
+        }
+
+        [Fact]
+        public void RichTextExportKeepsTheLinesInOrderAroundTheImages()
+        {
+            using (RichTextBoxWithImages rtf = new RichTextBoxWithImages())
+            using (RichTextBox saved = new RichTextBox())
+            using (Bitmap icon = new Bitmap(16, 16))
+            {
+                rtf.InsertTextAsRtf("Directory: C:\\\\P\r\n");
+                rtf.InsertTextAsRtf("  ");
+                rtf.InsertImage(icon);
+                rtf.InsertTextAsRtf(" Clusters: 1 \r\n");
+
+                // Read back as the saved file is: the escaped backslash is one, and the picture sits
+                // between the indent and the text.
+                saved.Rtf = rtf.Rtf;
+                Assert.Equal("Directory: C:\\P", saved.Lines[0]);
+                Assert.StartsWith("  ", saved.Lines[1]);
+                Assert.EndsWith(" Clusters: 1 ", saved.Lines[1]);
+            }
         }
     }
 }
