@@ -82,5 +82,50 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Contains("regsvr32 /s /u " + live, logged);
             Assert.Contains("regsvr32 /s " + Path.Combine(v800.BinPath, "CiBACnetDrv.dll"), logged);
         }
+
+        [Fact]
+        public void CaptureStoresTheLiveFilesTheBinFolderAndTheINI()
+        {
+            ScadaProduct v730 = Product("v730", "7.30.1234.000");
+            Assert.True(v730.IsVersionActive);
+            File.WriteAllText(Path.Combine(v730.CommonFilesLiveFolder, "Hotfix.dll"), "");
+            File.WriteAllText(Path.Combine(v730.BinPath, "Hotfix.exe"), "");
+
+            v730.CaptureCommonFiles(null, Work());
+
+            string stored = v730.CommonFilesStorageFolder;
+            Assert.True(File.Exists(Path.Combine(stored, "Hotfix.dll")));
+            Assert.True(File.Exists(Path.Combine(stored, "EM_BIN", "Hotfix.exe")));
+            Assert.True(File.Exists(v730.INIPath + "_7.30.1234.000"));
+        }
+    }
+
+    /// <summary>
+    /// Version and INI labels, saved by ProductManager and read back by the next start's.
+    /// </summary>
+    public class ProductLabelTests
+    {
+        [Fact]
+        public void LabelsAreKeptForTheNextStart()
+        {
+            ScadaProduct product = new ScadaProduct();
+            product.Version = "9.99.0001.000";
+            product.INIPath = Path.Combine(Path.GetTempPath(), "Site" + Guid.NewGuid().ToString("N"), "config", "Torleren.ini");
+            product.ApplyVersionLabel("Release");
+            product.ApplyINILabel("Site 101");
+            try
+            {
+                ProductManager nextStart = (ProductManager)Activator.CreateInstance(typeof(ProductManager), true);
+                Assert.Equal("Release", nextStart.LookupVersionProductLabel("9.99.0001.000"));
+                // INI paths match whatever their case.
+                Assert.Equal("Site 101", nextStart.LookupINIProductLabel(product.INIPath.ToUpper()));
+            }
+            finally
+            {
+                product.ApplyVersionLabel("");
+                product.ApplyINILabel("");
+            }
+            Assert.Equal("", ((ProductManager)Activator.CreateInstance(typeof(ProductManager), true)).LookupVersionProductLabel("9.99.0001.000"));
+        }
     }
 }
