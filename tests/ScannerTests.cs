@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Torleren.EnvironmentManager.Tests
+{
+    /// <summary>
+    /// The search of "Scan this PC" through FrmScanner's own code, the window not shown.
+    /// </summary>
+    public class ScannerTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "scan" + Guid.NewGuid().ToString("N"));
+        private readonly FrmScanner scanner = new FrmScanner();
+
+        public void Dispose()
+        {
+            scanner.Dispose();
+            if (Directory.Exists(root))
+                Directory.Delete(root, true);
+        }
+
+        private object Field(string name)
+        {
+            return typeof(FrmScanner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scanner);
+        }
+
+        private void SetField(string name, object value)
+        {
+            typeof(FrmScanner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(scanner, value);
+        }
+
+        [Fact]
+        public void SearchUnderAFolderFindsTheProductWhoseINIIsInAConfigFolder()
+        {
+            // The stand-in installation's 7.30 (stubs/standin/layout), its INI pointing at the copy,
+            // and an INI that is not in a config folder.
+            string standin = Path.Combine(Environment.GetEnvironmentVariable("EM_STANDIN"), "v730");
+            string copy = Path.Combine(root, "scada");
+            foreach (string dir in Directory.GetDirectories(standin, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(copy + dir.Substring(standin.Length));
+            foreach (string file in Directory.GetFiles(standin, "*", SearchOption.AllDirectories))
+                File.Copy(file, copy + file.Substring(standin.Length));
+            string ini = Path.Combine(copy, "config/torleren.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace(standin, copy));
+            File.Copy(ini, Path.Combine(copy, "bin/torleren.ini"));
+
+            // The search AutoScan runs, without the save that follows it.
+            SetField("autoScan", true);
+            SetField("scanning", true);
+            typeof(FrmScanner).GetMethod("ScanDir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scanner, new object[] { root, "*.ini", true });
+
+            List<ScadaProduct> found = (List<ScadaProduct>)Field("foundProducts");
+            Assert.Single(found);
+            Assert.Equal(ini, found[0].INIPath);
+            Assert.Equal("7.30.1234.000", found[0].Version);
+        }
+
+        [Fact]
+        public void CancelDuringAScanStopsItAndLeavesTheDialogOpen()
+        {
+            scanner.Show();
+            SetField("scanning", true);
+
+            ((Button)Field("btnCancel")).PerformClick();
+
+            Assert.False((bool)Field("scanning"));
+            Assert.Equal(DialogResult.None, scanner.DialogResult);
+            Assert.True(scanner.Visible);
+        }
+    }
+}
