@@ -17,6 +17,10 @@ export SYSTEMROOT="$EM_STANDIN/windows"
 export HOMEDRIVE="$EM_STANDIN"
 export CommonProgramFiles="$EM_STANDIN/commonfiles"
 export computername=${computername:-$(hostname)}
+# The user's profile (%APPDATA%, %LOCALAPPDATA%: the program's user settings), so that a new stand-in
+# installation starts as a first start.
+export XDG_CONFIG_HOME="$EM_STANDIN/profile/appdata"
+export XDG_DATA_HOME="$EM_STANDIN/profile/localappdata"
 
 # Mono: backslashes in paths, and the machine registry of the stand-in installation.
 export MONO_IOMAP=all

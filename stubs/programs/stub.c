@@ -255,6 +255,7 @@ static void on_close(int sig)
 static int run_window(const char *windowClass, const char *title)
 {
 	const char *folder = getenv("EM_STUB_WINDOWS");
+	int null;
 
 	signal(SIGTERM, on_close);
 	signal(SIGINT, on_close);
@@ -271,6 +272,12 @@ static int run_window(const char *windowClass, const char *title)
 			windowFile[0] = '\0';
 		}
 	}
+	/* A Windows program has no console: the starter's standard streams are let go, so that a pipe
+	 * reading them ends when the starter ends. */
+	null = open("/dev/null", O_RDWR);
+	dup2(null, 0);
+	dup2(null, 1);
+	dup2(null, 2);
 	for (;;)
 		pause();
 	return 0;
