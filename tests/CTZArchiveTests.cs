@@ -57,13 +57,13 @@ namespace Torleren.EnvironmentManager.Tests
 
             // The sub-folder comes out of the archive and, with sub-directories off, is deleted
             // again with what it holds.
-            Assert.True(new CTZArchive().Restore(ctz, "example_copy", product, CTZArchive.OperationFlags.None));
+            Assert.True(new CTZArchive().Restore(ctz, "copy", product, CTZArchive.OperationFlags.None));
 
-            string copy = Path.Combine(product.UserPath, "example_copy");
+            string copy = Path.Combine(product.UserPath, "copy");
             Assert.True(File.Exists(Path.Combine(copy, "units.dbf")));
             Assert.False(Directory.Exists(Path.Combine(copy, "extra")));
-            Assert.Equal("example_copy", new ProjectCitManager(Path.Combine(copy, "project.cit")).Name);
-            DataRow[] rows = MasterRows("example_copy");
+            Assert.Equal("copy", new ProjectCitManager(Path.Combine(copy, "project.cit")).Name);
+            DataRow[] rows = MasterRows("copy");
             Assert.Single(rows);
             Assert.Equal("Stand-in project example", rows[0]["TITLE"]);
         }

@@ -424,11 +424,11 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
                 // Strings are stored as UTF-8 bytes without a length prefix or terminator, so the
                 // stream length itself marks where the text ends.
                 data = decoder.GetBytes(this.Name.ToCharArray());
-                // Seeks to offset 0 from the start of the stream before writing. Writing a shorter
-                // value this way does not shrink the stream, so any old bytes past the new end
-                // remain.
+                // Seeks to offset 0 from the start of the stream before writing, and cuts the
+                // stream to the new length, so a shorter name keeps no old bytes past its end.
                 this.nameStream.Seek(0, 0, writePtr);
                 this.nameStream.Write(data, data.Length, readPtr);
+                this.nameStream.SetSize(data.Length);
 
                 data = decoder.GetBytes(this.CompilationState.ToCharArray());
                 this.compStateStream.Seek(0, 0, writePtr);

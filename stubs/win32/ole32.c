@@ -384,6 +384,15 @@ static HRESULT stream_Seek(stream_t *s, int64_t move, unsigned origin, guint64 *
     return S_OK;
 }
 
+/* Makes the stream that long, cutting or growing its end, and saves the file. */
+static HRESULT stream_SetSize(stream_t *s, guint64 size)
+{
+    if (!(s->storage->mode & (STGM_WRITE | STGM_READWRITE)))
+        return STG_E_ACCESSDENIED;
+    g_byte_array_set_size(s->node->data, (guint)size);
+    return storage_save(s->storage);
+}
+
 static HRESULT stream_Commit(stream_t *s, unsigned flags)
 {
     (void)s;
@@ -398,7 +407,7 @@ static const method_t stream_vtbl[] =
     (method_t)stream_Read,
     (method_t)stream_Write,
     (method_t)stream_Seek,
-    not_implemented,                /* SetSize */
+    (method_t)stream_SetSize,
     not_implemented,                /* CopyTo */
     (method_t)stream_Commit,
     not_implemented,                /* Revert */
