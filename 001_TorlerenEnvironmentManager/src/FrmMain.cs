@@ -2304,9 +2304,10 @@ namespace Torleren.EnvironmentManager
                 worker.RunWorkerAsync(parameters);
             }
 
-            // A refused swap still reports back, so that a caller waiting for it goes on.
+            // A refused swap still reports back, later as a swap does, so that a caller waiting
+            // for it goes on.
             if ((worker == previousWorker) && (completionCallBack != null))
-                completionCallBack(this, new RunWorkerCompletedEventArgs(null, null, true));
+                BeginInvoke(completionCallBack, this, new RunWorkerCompletedEventArgs(null, null, true));
         }
 
         /// <summary>

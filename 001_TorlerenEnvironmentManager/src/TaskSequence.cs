@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading;
-using System.Windows.Forms;
 
 namespace Torleren.EnvironmentManager
 {
@@ -36,13 +35,13 @@ namespace Torleren.EnvironmentManager
         }
 
         /// <summary>
-        /// Starts the sequence and returns at once. Without a message loop, as on the command line,
-        /// there is no window to keep responsive and none to Invoke on, so the tasks run to the
-        /// end on this thread before it returns.
+        /// Starts the sequence and returns at once. Without the main window, as on the command
+        /// line, no message loop runs the UI tasks' Invoke, so the tasks run to the end on this
+        /// thread before it returns.
         /// </summary>
         public void ExecuteAsync()
         {
-            if (!Application.MessageLoop)
+            if (!FrmMain.Instance.Visible)
             {
                 Execute();
                 return;
