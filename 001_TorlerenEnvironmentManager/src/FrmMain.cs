@@ -1858,10 +1858,12 @@ namespace Torleren.EnvironmentManager
                     if (result == DialogResult.Yes)
                     {
                         project.SetAsCurrent();
-                        // runProjectRequested is read and cleared only in MakeActive_Completed,
+                        // runProjectRequested is read and cleared in MakeActive_Completed,
                         // after a swap that ended without error or cancellation.
                         runProjectRequested = true;
                         MakeActive(product);
+                        // A refused swap starts no worker, and its request ends here.
+                        runProjectRequested = CurrentlyDoingOperation();
                     }
                     else if (result == DialogResult.No)
                     {
