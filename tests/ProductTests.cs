@@ -56,6 +56,7 @@ namespace Torleren.EnvironmentManager.Tests
             long logLength = File.Exists(log) ? new FileInfo(log).Length : 0;
 
             DoWorkEventArgs e = Work();
+            bool unregisterBefore = Settings.Default.UnregisterDLLs, bacNetBefore = Settings.Default.RegisterBacNet;
             Settings.Default.UnregisterDLLs = true;
             Settings.Default.RegisterBacNet = true;
             try
@@ -64,8 +65,8 @@ namespace Torleren.EnvironmentManager.Tests
             }
             finally
             {
-                Settings.Default.UnregisterDLLs = false;
-                Settings.Default.RegisterBacNet = false;
+                Settings.Default.UnregisterDLLs = unregisterBefore;
+                Settings.Default.RegisterBacNet = bacNetBefore;
             }
 
             Assert.Null(e.Result);
