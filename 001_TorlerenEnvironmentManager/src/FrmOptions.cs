@@ -192,7 +192,6 @@ namespace Torleren.EnvironmentManager
 
         private void textGlobalStorePath_TextChanged(object sender, EventArgs e)
         {
-
         }
 
         private void buttonGlobalStorePath_Click(object sender, EventArgs e)
@@ -218,7 +217,6 @@ namespace Torleren.EnvironmentManager
 
         private void textBoxCustomFilePath_TextChanged(object sender, EventArgs e)
         {
-
         }
     }
 }
