@@ -40,6 +40,10 @@ namespace Torleren.EnvironmentManager.Tests
 
             Assert.Equal(1, Run("-startruntime=7.30", out output));
             Assert.Contains("Both -startruntime and -project must be specified", output);
+
+            // A value switch that ends the line with no value after it.
+            Assert.Equal(1, Run("-makeactive=", out output));
+            Assert.Contains("Failed to parse the following command line", output);
         }
     }
 }

@@ -20,12 +20,12 @@ namespace Torleren.EnvironmentManager
 
     public ArgumentParser()
     {
-      string moduleFilename = Environment.CommandLine;
+      string moduleFilename = Environment.CommandLine + " ";
       string separator = " ";
       if (moduleFilename.StartsWith("\""))
       {
         // A quoted executable path ends at the next quote; an unquoted one ends at the first
-        // space.
+        // space, the one added above when no arguments follow it.
         separator = "\"";
       }
 
@@ -68,9 +68,9 @@ namespace Torleren.EnvironmentManager
       bool bIncludesQuotes = false;
 
       // When the switch is missing, IndexOf gives -1, so startIndex equals switchStr.Length and
-      // the test below fails.
+      // the test below fails; so does a switch that ends the line with no value after it.
       int startIndex = _commandLine.IndexOf(" " + switchStr.ToLower()) + switchStr.Length + 1;
-      if (startIndex > switchStr.Length) //Found
+      if (startIndex > switchStr.Length && startIndex < _commandLine.Length) //Found
       {
         //Check if arguments are directly after "switchStr", or are enclosed in quotes
         if (_commandLine[startIndex] == '\"')
