@@ -444,7 +444,7 @@ namespace Torleren.EnvironmentManager
 
 			projectList.Add(this);
 			
-			IGraphicsBuilder2 graphicsBuilder = new GraphicsBuilderClass();
+			IGraphicsBuilder graphicsBuilder = new GraphicsBuilderClass();
 			graphicsBuilder.Visible = false;
 			
 			Thread.Sleep(1000);
@@ -604,7 +604,7 @@ namespace Torleren.EnvironmentManager
 			if (bRecurse)
 				this.AddIncludedProjects(ref projectList, this, product);
 
-			IGraphicsBuilder2 graphicsBuilder = new GraphicsBuilderClass();
+			IGraphicsBuilder graphicsBuilder = new GraphicsBuilderClass();
 			graphicsBuilder.Visible = false;
 
 			Thread.Sleep(1000);

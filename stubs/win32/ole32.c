@@ -467,7 +467,7 @@ typedef struct
     short visible;
 } builder_t;
 
-#define GB_SLOTS 171
+#define GB_SLOTS 246
 #define GB2_SLOTS 255
 static method_t gb_vtbl[GB_SLOTS];
 static method_t gb2_vtbl[GB2_SLOTS];
@@ -588,12 +588,14 @@ static void builder_tables(void)
     gb_vtbl[1] = gb2_vtbl[1] = (method_t)gb_AddRef;
     gb_vtbl[2] = gb2_vtbl[2] = (method_t)gb_Release;
     /* Slots counted from the declarations (IUnknown and IDispatch first, then one slot per
-       method or property accessor). */
-    gb_vtbl[117] = (method_t)gb_ProjectSelect;
-    gb_vtbl[118] = (method_t)gb_ProjectSelected;
-    gb_vtbl[126] = (method_t)gb_ProjectUpdatePages;
-    gb_vtbl[127] = (method_t)gb_ProjectPackDatabase;
-    gb_vtbl[133] = (method_t)gb_Quit;
+       method or property accessor); IGraphicsBuilder's are the first of IGraphicsBuilder2's. */
+    gb_vtbl[7] = (method_t)gb_get_Visible;
+    gb_vtbl[8] = (method_t)gb_put_Visible;
+    gb_vtbl[185] = (method_t)gb_ProjectSelect;
+    gb_vtbl[186] = (method_t)gb_ProjectSelected;
+    gb_vtbl[194] = (method_t)gb_ProjectUpdatePages;
+    gb_vtbl[195] = (method_t)gb_ProjectPackDatabase;
+    gb_vtbl[205] = (method_t)gb_Quit;
     gb2_vtbl[7] = (method_t)gb_get_Visible;
     gb2_vtbl[8] = (method_t)gb_put_Visible;
     gb2_vtbl[185] = (method_t)gb_ProjectSelect;
