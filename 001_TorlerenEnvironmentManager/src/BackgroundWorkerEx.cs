@@ -165,7 +165,7 @@ namespace Torleren.EnvironmentManager
 
         {
           // progress += sequence[i's] progress / sequence[i-1's] TotalSteps;
-          progress += ops[i].Progress / ops[i + 1].TotalSteps;
+          progress += (float)ops[i].Progress / ops[i + 1].TotalSteps;
         }
       }
 

@@ -37,7 +37,12 @@ namespace Torleren.EnvironmentManager
         /// </summary>
         private object dataReaderLock = new Object();
         private BackgroundWorkerEx worker;
-        private FileSystemWatcher watcherSource = null;
+        private List<FileSystemWatcher> watcherSources = new List<FileSystemWatcher>();
+        /// <summary>
+        /// The names, in lower case, of the projects whose included projects AddIncludedProjects
+        /// is adding, outermost first.
+        /// </summary>
+        private List<string> includingProjects = new List<string>();
         private ScadaProduct lastRestoredProduct = null;
         private Settings settings;
 
@@ -603,12 +608,17 @@ namespace Torleren.EnvironmentManager
         /// FileSystemWatcher raises this on a thread-pool thread, so the reload is passed to the UI
         /// thread with BeginInvoke. Raising is switched off on the watcher that fired, so a burst
         /// of change events does not queue one reload each. OnMasterDBFChanged_ReadCompleted
-        /// switches it back on.
+        /// switches every watcher that fired back on, also those whose reload found another read
+        /// running; Read_Completed calls it for that read.
         /// </summary>
         private void OnMasterDBFChanged(object source, FileSystemEventArgs e)
         {
-            watcherSource = (FileSystemWatcher)source;
+            FileSystemWatcher watcherSource = (FileSystemWatcher)source;
             watcherSource.EnableRaisingEvents = false;
+            lock (watcherSources)
+            {
+                watcherSources.Add(watcherSource);
+            }
 
             RunWorkerCompletedEventHandler callback = OnMasterDBFChanged_ReadCompleted;
 
@@ -618,7 +628,14 @@ namespace Torleren.EnvironmentManager
 
         private void OnMasterDBFChanged_ReadCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            watcherSource.EnableRaisingEvents = true;
+            lock (watcherSources)
+            {
+                foreach (FileSystemWatcher watcherSource in watcherSources)
+                {
+                    watcherSource.EnableRaisingEvents = true;
+                }
+                watcherSources.Clear();
+            }
         }
         #endregion Form controls - Program events
 
@@ -811,9 +828,10 @@ namespace Torleren.EnvironmentManager
         }
 
         /// <summary>
-        /// A project that lists itself gets only an error node. The check covers the whole list
-        /// before any child is added, and it ignores case. Each included project's subtree is built
-        /// before it is cloned. TreeNode.Clone copies the whole subtree, and the clone is needed
+        /// A project that lists itself, or a project that includes it, gets only an error node. The
+        /// check covers the whole list before any child is added, and it ignores case. Each
+        /// included project's subtree is built before it is cloned. TreeNode.Clone copies the
+        /// whole subtree, and the clone is needed
         /// because one TreeNode cannot sit under several parents. A name with no matching project
         /// adds an error node with image 4.
         /// </summary>
@@ -821,14 +839,15 @@ namespace Torleren.EnvironmentManager
         {
             foreach (string name in project.IncludedProjects)
             {
-                if (name.ToLower() == project.Name.ToLower())
+                if (name.ToLower() == project.Name.ToLower() || includingProjects.Contains(name.ToLower()))
                 {
                     // Circular reference detected
-                    project.Nodes.Add("Error", String.Format("Project includes itself: '{0}'", project.Name), 4, 4);
+                    project.Nodes.Add("Error", String.Format("Project includes itself: '{0}'", name), 4, 4);
                     return;
                 }
             }
 
+            includingProjects.Add(project.Name.ToLower());
             foreach (string name in project.IncludedProjects)
             {
                 ScadaProject includedProject = product.GetProject(name);
@@ -856,6 +875,7 @@ namespace Torleren.EnvironmentManager
                     project.Nodes.Add("Error", String.Format("Missing included project: '{0}'", name), 4, 4);
                 }
             }
+            includingProjects.Remove(project.Name.ToLower());
         }
 
         /// <summary>
@@ -892,13 +912,14 @@ namespace Torleren.EnvironmentManager
         /// Each successful TryEnter here is paired with exactly one Monitor.Exit in Read_Completed.
         /// Monitor ownership belongs to a thread, so this must be called on the UI thread, where
         /// BackgroundWorker also raises RunWorkerCompleted. An Exit on any other thread throws
-        /// SynchronizationLockException. When the lock is not obtained, the caller's completion
+        /// SynchronizationLockException. Monitor is re-entrant, so a lock this thread already
+        /// holds counts as not obtained. When the lock is not obtained, the caller's completion
         /// callback is never subscribed and so never runs.
         /// </summary>
         public void ReadProductData(RunWorkerCompletedEventHandler completionCallBack)
         {
             // Attempt to get exclusive lock
-            if (!Monitor.TryEnter(dataReaderLock))
+            if (Monitor.IsEntered(dataReaderLock) || !Monitor.TryEnter(dataReaderLock))
             {
                 // Could not get lock, a refresh worker is already running
                 return;
@@ -934,6 +955,7 @@ namespace Torleren.EnvironmentManager
             SetUIToProgressMode(false);
             DetectActiveVersion();
             ProductManager.Instance.Save();
+            OnMasterDBFChanged_ReadCompleted(sender, e);
 
             // Release lock
             Monitor.Exit(dataReaderLock);
@@ -1094,6 +1116,8 @@ namespace Torleren.EnvironmentManager
                 projectContextMenu.Items["projectCompileMenuItem"].Visible = !project.IsIncluded;
 
                // stop user packing an older rebrand
+                projectPackMenuItem.Enabled = true;
+                projectPackMenuItem.ToolTipText = String.Empty;
                 ScadaProduct product = ProductManager.Instance.GetProductFromProject(project);
                 if (product != null)
                 {
@@ -1858,8 +1882,8 @@ namespace Torleren.EnvironmentManager
                     if (result == DialogResult.Yes)
                     {
                         project.SetAsCurrent();
-                        // runProjectRequested is read and cleared in MakeActive_Completed,
-                        // after a swap that ended without error or cancellation.
+                        // runProjectRequested is read in MakeActive_Completed, after a swap that
+                        // ended without error or cancellation, and cleared there in any case.
                         runProjectRequested = true;
                         MakeActive(product);
                         // A refused swap starts no worker, and its request ends here.
@@ -2172,7 +2196,7 @@ namespace Torleren.EnvironmentManager
                 DialogResult result = UserInterface.AskQuestion(String.Format("Capture files for '{0}'", product.Name),
                     String.Format("Looking at file versions, the current set of files in {0} may not belong to this product.\r\n\r\nYou should only capture from the last product version you have installed or made active. If you have just installed a hotfix, this warning may be ignored.  If you have just installed a service pack or an earlier version, it may not have installed correctly.  See the help topic 'Installation Management - Best Practice' for assistance.\r\n\r\nProceed with capture anyway?",
                     product.CommonFilesLiveFolder),
-                    MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button3);
+                    MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2);
 
                 bReadyToCapture = (result == DialogResult.Yes ? true : false);
             }
@@ -2386,6 +2410,9 @@ namespace Torleren.EnvironmentManager
                     }
                 }
             }
+
+            // A run request belongs to this swap alone, whatever its outcome.
+            runProjectRequested = false;
         }
 
         /// <summary>
@@ -2832,9 +2859,13 @@ namespace Torleren.EnvironmentManager
                             {
                                 torleren32.SetValue("MiniDumpType", type, Microsoft.Win32.RegistryValueKind.DWord);
                                 bSuccess = true;
+                                torleren32.Close();
                             }
+                            cidebughelp.Close();
                         }
+                        torleren.Close();
                     }
+                    softwareKey.Close();
                 }
 
             }
@@ -2861,6 +2892,7 @@ namespace Torleren.EnvironmentManager
             if (torleren32 != null)
             {
                 value = (int)torleren32.GetValue("MiniDumpType", 1);
+                torleren32.Close();
             }
 
             return value;
