@@ -346,14 +346,12 @@ namespace Torleren.EnvironmentManager
 			}
 			else
 			{
-				// The backup is always refreshed from the current units.dbf before rows are
-				// changed. A second conversion therefore overwrites an earlier backup with an
-				// already converted file.
-				if (File.Exists(unitsOrigFile))
+				// The backup is made only when there is none yet, so a second conversion keeps
+				// the original ports in it rather than already converted ones.
+				if (!File.Exists(unitsOrigFile))
 				{
-					File.Delete(unitsOrigFile);
+					File.Copy(unitsFile, unitsOrigFile);
 				}
-				File.Copy(unitsFile, unitsOrigFile);
 
 				if (this.product == null)
 					this.product = ProductManager.Instance.GetProductFromProject(this);
