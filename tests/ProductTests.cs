@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Torleren.EnvironmentManager.Tests
@@ -82,6 +85,51 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.True(logged.IndexOf("regsvr32 /s /u " + live) < logged.IndexOf("regsvr32 /s " + live));
             Assert.Contains("regsvr32 /s /u " + live, logged);
             Assert.Contains("regsvr32 /s " + Path.Combine(v800.BinPath, "CiBACnetDrv.dll"), logged);
+        }
+
+        [Fact]
+        public void AGBATaskWhoseConfigurationWillNotClosePutsTheUsersSettingsBack()
+        {
+            ScadaProduct v800 = Product("v800", "8.00.2345.000");
+            // A configuration program that stays open when asked to close.
+            string ctedit = Path.Combine(root, "ctedit32.exe");
+            File.Copy("/bin/sleep", ctedit);
+            Process configuration = Process.Start(new ProcessStartInfo(ctedit, "60") { UseShellExecute = false });
+            bool gba = Settings.Default.RegisterGBA, runtime = Settings.Default.StartRuntime, config = Settings.Default.StartConfig;
+            Settings.Default.RegisterGBA = false;
+            Settings.Default.StartRuntime = true;
+            Settings.Default.StartConfig = true;
+            // The user agrees to swap, then cancels the wait for the configuration to close.
+            using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer())
+            {
+                user.Interval = 200;
+                user.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (form is FrmMessageBox)
+                            ((Button)form.AcceptButton).PerformClick();
+                        else if (form is FrmProgressBox)
+                            ((Button)form.Controls.Find("btnCancel", true)[0]).PerformClick();
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Assert.Equal(TaskResult.TR_FAILED, new GBATask("Pack project(s)", v800).PrepareForUse(null, null));
+                    Assert.Equal(new[] { false, true, true },
+                                 new[] { Settings.Default.RegisterGBA, Settings.Default.StartRuntime, Settings.Default.StartConfig });
+                }
+                finally
+                {
+                    user.Stop();
+                    Settings.Default.RegisterGBA = gba;
+                    Settings.Default.StartRuntime = runtime;
+                    Settings.Default.StartConfig = config;
+                    configuration.Kill();
+                    configuration.Dispose();
+                }
+            }
         }
 
         [Fact]

@@ -83,7 +83,8 @@ namespace Torleren.EnvironmentManager
             // RestoreGBASettings puts back whatever was saved here.
             SaveGBASettings();
             // During the swap the GBA is registered and neither runtime nor configuration is
-            // started. These values stay in force until MakeActiveComplete restores them.
+            // started. These values stay in force until RestoreGBASettings puts the saved ones
+            // back, after the swap or when it cannot start.
             SetGBASettings();
 
             if (_product.CloseTorlerenExplorerAndWait() == true)
@@ -96,7 +97,8 @@ namespace Torleren.EnvironmentManager
             else
             {
               // The explorer could not be closed, so no swap is started and MakeActiveComplete
-              // will not run. The temporary settings applied above stay in place.
+              // will not run. The saved settings are put back here instead.
+              RestoreGBASettings();
               result = TaskResult.TR_FAILED;
             }
           }
