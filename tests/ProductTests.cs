@@ -42,6 +42,15 @@ namespace Torleren.EnvironmentManager.Tests
                                     Path.Combine(root, "storedprogramfiles", version.Substring(0, 4) + "_(" + version + ")"));
         }
 
+        /// <summary>
+        /// A stand-in program (stubs/programs/product), which writes its name and arguments to the log.
+        /// </summary>
+        private static string StandInProgram(string name)
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProductTests).Assembly.Location),
+                                                 "../../../../stubs/programs/product", name));
+        }
+
         private static DoWorkEventArgs Work()
         {
             BackgroundWorkerEx worker = new BackgroundWorkerEx();
@@ -85,6 +94,32 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.True(logged.IndexOf("regsvr32 /s /u " + live) < logged.IndexOf("regsvr32 /s " + live));
             Assert.Contains("regsvr32 /s /u " + live, logged);
             Assert.Contains("regsvr32 /s " + Path.Combine(v800.BinPath, "CiBACnetDrv.dll"), logged);
+        }
+
+        [Fact]
+        public void MakeActiveHasOutOfProcessServersRegisterThemselves()
+        {
+            ScadaProduct v800 = Product("v800", "8.00.2345.000");
+            // ItemList.exe, one of the product's out-of-process COM servers, in both sets.
+            File.Copy(StandInProgram("ciusafe.exe"), Path.Combine(v800.CommonFilesLiveFolder, "ItemList.exe"));
+            File.Copy(StandInProgram("ciusafe.exe"), Path.Combine(v800.CommonFilesStorageFolder, "ItemList.exe"));
+            string log = Environment.GetEnvironmentVariable("EM_STUB_LOG");
+            long logLength = File.Exists(log) ? new FileInfo(log).Length : 0;
+
+            bool unregisterBefore = Settings.Default.UnregisterDLLs;
+            Settings.Default.UnregisterDLLs = true;
+            try
+            {
+                v800.MakeActive(null, Work());
+            }
+            finally
+            {
+                Settings.Default.UnregisterDLLs = unregisterBefore;
+            }
+
+            string logged = File.ReadAllText(log).Substring((int)logLength);
+            Assert.Contains("ItemList.exe /unregserver", logged);
+            Assert.Contains("ItemList.exe /regserver", logged);
         }
 
         [Fact]

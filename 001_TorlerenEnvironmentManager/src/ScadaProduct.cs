@@ -38,7 +38,7 @@ namespace Torleren.EnvironmentManager
 
 
         private static readonly string[] systemProjectNameArray = { "system", "include", "incv2", "csv_include", "tab_style_include", "csv_instanttrend" };
-        private static readonly string[] outOfProcComServerArray = { "ItemList.exe", "MsgBox.exe" };
+        private static readonly string[] outOfProcComServerArray = { "itemlist.exe", "msgbox.exe" };
         private static readonly List<string> outOfProcComServers = new List<string>(outOfProcComServerArray);
         private static readonly List<string> systemProjectNames = new List<string>(systemProjectNameArray);
         private static readonly Dictionary<int, string> oemDictionary = new Dictionary<int, string>();
@@ -1749,8 +1749,7 @@ namespace Torleren.EnvironmentManager
                         {
                             // COM servers named in outOfProcComServers are handled as
                             // out-of-process executables; every other .exe/.dll/.ocx is treated as
-                            // in-process. The name is lowercased first, so the list entries only
-                            // match names that are already lowercase.
+                            // in-process. The name is lowercased first, as are the list entries.
                             bool inProcess = !outOfProcComServers.Contains(fileName);
                             CodeUtilities.UnRegisterFile(liveFiles[i].FullName, inProcess);
                         }
