@@ -123,6 +123,27 @@ namespace Torleren.EnvironmentManager.Tests
         }
 
         [Fact]
+        public void ComputerSetupEditorGetsAnINIPathWithSpacesAsOneArgument()
+        {
+            string ini = Path.Combine(root, "site a", "config", "torleren.ini");
+            Directory.CreateDirectory(Path.GetDirectoryName(ini));
+            File.Copy(Path.Combine(root, "v730", "config", "torleren.ini"), ini);
+            ScadaProduct site = new ScadaProduct(ini, Product("v730", "7.30.1234.000").CommonFilesStorageFolder);
+            // The editor writes each of its arguments on a line of its own.
+            string arguments = Path.Combine(root, "arguments.txt");
+            File.WriteAllText(Path.Combine(site.BinPath, "computersetupeditor.exe"),
+                              "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"" + arguments + ".new\" && mv \"" + arguments + ".new\" \"" + arguments + "\"\n");
+
+            site.StartCSE();
+
+            for (int i = 0; i < 100 && !File.Exists(arguments); i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.Equal("-i" + ini + "\n", File.ReadAllText(arguments));
+        }
+
+        [Fact]
         public void AGBATaskWhoseConfigurationWillNotClosePutsTheUsersSettingsBack()
         {
             ScadaProduct v800 = Product("v800", "8.00.2345.000");

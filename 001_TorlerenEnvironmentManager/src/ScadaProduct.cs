@@ -963,7 +963,7 @@ namespace Torleren.EnvironmentManager
         {
             try
             {
-                CodeUtilities.RunNonElevated(Path.Combine(BinPath, "computersetupeditor.exe"), string.Format("-i{0}", INIPath), BinPath);
+                CodeUtilities.RunNonElevated(Path.Combine(BinPath, "computersetupeditor.exe"), string.Format("-i\"{0}\"", INIPath), BinPath);
             }
             catch (Exception e)
             {
