@@ -772,7 +772,7 @@ namespace Torleren.EnvironmentManager
         public static Assembly LoadAssemblyCopy(string path)
         {
             Assembly assem = null;
-            using (FileStream fs = File.Open(path, FileMode.Open))
+            using (FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
