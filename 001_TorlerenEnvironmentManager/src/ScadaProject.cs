@@ -357,6 +357,8 @@ namespace Torleren.EnvironmentManager
 					this.product = ProductManager.Instance.GetProductFromProject(this);
 
 				DataTable unitsTable = DBFFile.TryAndRead(unitsFile);
+				if (unitsTable == null)
+					return 0;
 				
 				foreach (DataRow unitsRow in unitsTable.Rows)
 				{
@@ -864,9 +866,8 @@ namespace Torleren.EnvironmentManager
 			Summary.Alarm.AnalogAlarmCount  += ReadRecordCount(project, "anaalm.dbf");
 			Summary.Alarm.AdvAlarmCount     += ReadRecordCount(project, "advalm.dbf");
 			Summary.Alarm.MultiDigAlarmCount+= ReadRecordCount(project, "argdig.dbf");
-			// argana.dbf is read only when the major version is at most 7 and the minor version is
-			// below 30.
-			if (this.product.MajorVersion <= 7 && this.product.MinorVersion < 30)
+			// argana.dbf is read only for versions below 7.30.
+			if (this.product.ShortVersionDouble < 7.3)
 			{
 				Summary.Alarm.ArgyleAnaAlarmCount+= ReadRecordCount(project, "argana.dbf");
 			}
@@ -1059,15 +1060,16 @@ namespace Torleren.EnvironmentManager
 								{
 									found = true;
 									compIODevice.StandbyDevices.Add(new ScadaProjectSummary.IODevice(ioDevice));
-									// This break leaves only the device loop. The found check
-									// below then stops the port loop, but the server loop still
-									// runs and can attach the standby again under another server.
+									// This break leaves only the device loop. The found checks
+									// below then stop the port and server loops.
 									break;
 								}
 							}
 							if (found)
 								break;
 						}
+						if (found)
+							break;
 					}
 				}
 			}
@@ -1217,9 +1219,8 @@ namespace Torleren.EnvironmentManager
 					ScadaProjectSummary.IODevice ioDevice = new ScadaProjectSummary.IODevice();
 					
 					ioDevice.Name = unitsRow["NAME"].ToString();
-					// A NUMBER value that is not an integer throws here and stops the summary of
-					// this table.
-					ioDevice.Number = Convert.ToInt32(unitsRow["NUMBER"].ToString());
+					// A NUMBER value that is not an integer counts as 0.
+					int.TryParse(unitsRow["NUMBER"].ToString(), out ioDevice.Number);
 					ioDevice.Protocol = unitsRow["PROTOCOL"].ToString();
 					ioDevice.Address = unitsRow["ADDR"].ToString();
 					ioDevice.PortName = unitsRow["PORT"].ToString();
