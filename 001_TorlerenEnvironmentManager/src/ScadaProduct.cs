@@ -704,10 +704,15 @@ namespace Torleren.EnvironmentManager
             // path contains this product's bin path. Processes whose module cannot be read (e.g.
             // other bitness or elevated) are skipped.
             Process[] processCandidates = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(processName));
+            int sessionId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                sessionId = current.SessionId;
+            }
             foreach (Process target in processCandidates)
             {
                 //only check Torleren related processes
-                if (target.SessionId == Process.GetCurrentProcess().SessionId)
+                if (target.SessionId == sessionId)
                 {
                     try
                     {
@@ -720,6 +725,7 @@ namespace Torleren.EnvironmentManager
                     {
                     }
                 }
+                target.Dispose();
             }
             return result;
         }
@@ -1061,6 +1067,7 @@ namespace Torleren.EnvironmentManager
                 {
                     worker.PushMessage("Custom File Copy...");
                     CopyAndRegisterFiles(Settings.Default.CustomCopyPath, CommonFilesLiveFolder, worker, e, false, true);
+                    worker.PopMessage();
                 }
 
                 if (Settings.Default.RegisterOPC == true)
@@ -1848,8 +1855,8 @@ namespace Torleren.EnvironmentManager
                         UserInterface.ShowMessage("Register", string.Format("Issue with {0}, message {1}", destFiles[i], e1.Message), MessageBoxIcon.Error);
                     }
                 }
+                worker.PopMessage();
             }
-            worker.PopMessage();
 
             if (recursive)
             {
