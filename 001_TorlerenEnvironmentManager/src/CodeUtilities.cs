@@ -204,6 +204,7 @@ namespace Torleren.EnvironmentManager
                 {
                     System.Threading.Thread.Sleep(50);
                 }
+                process.Dispose();
                 System.Diagnostics.Debug.WriteLine(String.Format("RegisterFile: {0}, v{1}", filePath, GetFileVersionString(filePath)));
             }
             catch
@@ -232,6 +233,7 @@ namespace Torleren.EnvironmentManager
             {
                 System.Threading.Thread.Sleep(50);
             }
+            process.Dispose();
         }
 
         public static bool ProcessIsRunning(string processName)

@@ -142,11 +142,12 @@ namespace Torleren.EnvironmentManager
       RegistryKey machineRegistry = Registry.LocalMachine;
       try
       {
-        RegistryKey key = machineRegistry.OpenSubKey(subKey, false);
-
-        // A missing key makes key null, and the exception is caught, so an empty string is
-        // returned.
-        rtnLocation = key.GetValue("").ToString().ToLower();
+        using (RegistryKey key = machineRegistry.OpenSubKey(subKey, false))
+        {
+          // A missing key makes key null, and the exception is caught, so an empty string is
+          // returned.
+          rtnLocation = key.GetValue("").ToString().ToLower();
+        }
       }
       catch { }//Doesn't exist
       finally
@@ -271,9 +272,10 @@ namespace Torleren.EnvironmentManager
 
           //Deserialise read back from file into products
           XmlSerializer serializer = new XmlSerializer(typeof(ScadaProductArray));
-          TextReader reader = new StreamReader(path);
-          Products = ((ScadaProductArray)serializer.Deserialize(reader));
-          reader.Close();
+          using (TextReader reader = new StreamReader(path))
+          {
+            Products = ((ScadaProductArray)serializer.Deserialize(reader));
+          }
 
           if (worker != null) CodeUtilities.StopOperation();
 
@@ -514,9 +516,10 @@ namespace Torleren.EnvironmentManager
       if (File.Exists(VersionLabelDictionaryPath))
       {
         DictionarySerializer<string, string> serializer = new DictionarySerializer<string, string>();
-        XmlReader reader = System.Xml.XmlReader.Create(VersionLabelDictionaryPath);
-        versionLabelDictionary = serializer.Deserialize(reader);
-        reader.Close();
+        using (XmlReader reader = System.Xml.XmlReader.Create(VersionLabelDictionaryPath))
+        {
+          versionLabelDictionary = serializer.Deserialize(reader);
+        }
       }
       else
       {
@@ -531,9 +534,10 @@ namespace Torleren.EnvironmentManager
       if (File.Exists(INILabelDictionaryPath))
       {
         DictionarySerializer<string, string> serializer = new DictionarySerializer<string, string>();
-        XmlReader reader = System.Xml.XmlReader.Create(INILabelDictionaryPath);
-        iniLabelDictionary = serializer.Deserialize(reader);
-        reader.Close();
+        using (XmlReader reader = System.Xml.XmlReader.Create(INILabelDictionaryPath))
+        {
+          iniLabelDictionary = serializer.Deserialize(reader);
+        }
       }
       else
       {
