@@ -38,7 +38,7 @@ namespace Torleren.EnvironmentManager
 
 
         private static readonly string[] systemProjectNameArray = { "system", "include", "incv2", "csv_include", "tab_style_include", "csv_instanttrend" };
-        private static readonly string[] outOfProcComServerArray = { "ItemList.exe", "MsgBox.exe" };
+        private static readonly string[] outOfProcComServerArray = { "itemlist.exe", "msgbox.exe" };
         private static readonly List<string> outOfProcComServers = new List<string>(outOfProcComServerArray);
         private static readonly List<string> systemProjectNames = new List<string>(systemProjectNameArray);
         private static readonly Dictionary<int, string> oemDictionary = new Dictionary<int, string>();
@@ -704,10 +704,15 @@ namespace Torleren.EnvironmentManager
             // path contains this product's bin path. Processes whose module cannot be read (e.g.
             // other bitness or elevated) are skipped.
             Process[] processCandidates = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(processName));
+            int sessionId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                sessionId = current.SessionId;
+            }
             foreach (Process target in processCandidates)
             {
                 //only check Torleren related processes
-                if (target.SessionId == Process.GetCurrentProcess().SessionId)
+                if (target.SessionId == sessionId)
                 {
                     try
                     {
@@ -720,6 +725,7 @@ namespace Torleren.EnvironmentManager
                     {
                     }
                 }
+                target.Dispose();
             }
             return result;
         }
@@ -963,7 +969,7 @@ namespace Torleren.EnvironmentManager
         {
             try
             {
-                CodeUtilities.RunNonElevated(Path.Combine(BinPath, "computersetupeditor.exe"), string.Format("-i{0}", INIPath), BinPath);
+                CodeUtilities.RunNonElevated(Path.Combine(BinPath, "computersetupeditor.exe"), string.Format("-i\"{0}\"", INIPath), BinPath);
             }
             catch (Exception e)
             {
@@ -1061,6 +1067,7 @@ namespace Torleren.EnvironmentManager
                 {
                     worker.PushMessage("Custom File Copy...");
                     CopyAndRegisterFiles(Settings.Default.CustomCopyPath, CommonFilesLiveFolder, worker, e, false, true);
+                    worker.PopMessage();
                 }
 
                 if (Settings.Default.RegisterOPC == true)
@@ -1749,8 +1756,7 @@ namespace Torleren.EnvironmentManager
                         {
                             // COM servers named in outOfProcComServers are handled as
                             // out-of-process executables; every other .exe/.dll/.ocx is treated as
-                            // in-process. The name is lowercased first, so the list entries only
-                            // match names that are already lowercase.
+                            // in-process. The name is lowercased first, as are the list entries.
                             bool inProcess = !outOfProcComServers.Contains(fileName);
                             CodeUtilities.UnRegisterFile(liveFiles[i].FullName, inProcess);
                         }
@@ -1849,8 +1855,8 @@ namespace Torleren.EnvironmentManager
                         UserInterface.ShowMessage("Register", string.Format("Issue with {0}, message {1}", destFiles[i], e1.Message), MessageBoxIcon.Error);
                     }
                 }
+                worker.PopMessage();
             }
-            worker.PopMessage();
 
             if (recursive)
             {
