@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using Xunit;
@@ -61,6 +62,31 @@ namespace Torleren.EnvironmentManager.Tests
                 Assert.Equal(new[] { "Port1", "Pump station", "FALSE" },
                              new[] { device["PORT"].ToString(), device["COMMENT"].ToString(), device["MEMORY"].ToString() });
             }
+        }
+
+        [Fact]
+        public void ProjectsThatIncludeEachOtherAreConvertedAndSummarisedOnce()
+        {
+            ScadaProject plant = Project("plant");
+            ScadaProject common = Project("common");
+            plant.IncludedProjects.Add("common");
+            common.IncludedProjects.Add("plant");
+
+            Assert.Equal(2, plant.ConvertIO(true));
+            Assert.Equal(2, plant.ConvertIO(false));
+
+            DataTable reports = new DataTable();
+            reports.Columns.Add("NAME", typeof(string)).MaxLength = 16;
+            reports.Rows.Add("R1");
+            foreach (ScadaProject project in new[] { plant, common })
+            {
+                File.Delete(Path.Combine(project.Directory, "units.dbf"));
+                Assert.True(DBFFile.TryAndWrite(reports, Path.Combine(project.Directory, "reports.dbf")));
+            }
+            BackgroundWorkerEx worker = new BackgroundWorkerEx();
+            worker.WorkerReportsProgress = true;
+            plant.Summarise(null, new DoWorkEventArgs(new object[] { worker }));
+            Assert.Equal(2, plant.SummaryRecursive.Report.TotalReportCount);
         }
     }
 }

@@ -31,6 +31,10 @@ namespace Torleren.EnvironmentManager
 		private ScadaProduct product;
         private ScadaProjectSummary Summary;
 		private BackgroundWorkerEx worker;
+		/// <summary>
+		/// Set while ConvertIO converts this project's included projects.
+		/// </summary>
+		private bool convertingIO;
         private System.Collections.Generic.Dictionary<SummariseDelegate, string> summariseDelegatesDictionary;
 
 		private string sc_UnitsOriginal = "units-original-em.dbf";
@@ -310,17 +314,18 @@ namespace Torleren.EnvironmentManager
 			ScadaProduct product = ProductManager.Instance.GetProductFromProject(this);
 			int count = this.ConvertUnitsDBF(bToDisk);
 			
-			// Included projects are converted recursively with no check for projects already
-			// visited. A project included twice is converted twice, and a project that includes
-			// itself recurses without end.
+			// Included projects are converted recursively. A project included twice is converted
+			// twice; one that includes itself, directly or through others, is not entered again.
+			this.convertingIO = true;
 			foreach (string project in this.IncludedProjects)
 			{
 				ScadaProject includedProject = product.GetProject(project);
-				if (includedProject != null)
+				if (includedProject != null && !includedProject.convertingIO)
 				{
 					count += includedProject.ConvertIO(bToDisk);
 				}
 			}
+			this.convertingIO = false;
 			
 			return count;
 		}
@@ -731,14 +736,16 @@ namespace Torleren.EnvironmentManager
 			foreach (string name in project.IncludedProjects)
 			{
 				ScadaProject includedProject = product.GetProject(name);
-				if (includedProject != null)
+				if (includedProject != null && !projectList.Contains(includedProject))
 				{
 					// Included projects are added depth first, before their includers, and any
-					// duplicates are skipped.
+					// duplicates are skipped. A project is listed while its own includes are
+					// added, so one that includes it is not entered again, then moved after them.
+					projectList.Add(includedProject);
 					AddIncludedProjects(ref projectList, includedProject, product);
 					
-					if (!projectList.Contains(includedProject))
-                    	projectList.Add(includedProject);
+					projectList.Remove(includedProject);
+                    projectList.Add(includedProject);
 				}
 			}
 		}
@@ -771,8 +778,8 @@ namespace Torleren.EnvironmentManager
 				if (includedProject != null)
 				{
 					// The parent is added before its includes. A child with includes adds itself
-					// inside the recursive call.
-					if (includedProject.IncludedProjects.Count > 0)
+					// inside the recursive call, unless it is already listed (so a cycle ends).
+					if (includedProject.IncludedProjects.Count > 0 && !projectList.Contains(name.ToLower()))
 					{
 						this.CreateRecursedProjectList(includedProject, ref projectList);
 					}
