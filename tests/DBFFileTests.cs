@@ -45,11 +45,30 @@ namespace Torleren.EnvironmentManager.Tests
 
             Assert.Equal(new[] { "NAME", "PORT", "COMMENT" }, new[] { read.Columns[0].ColumnName, read.Columns[1].ColumnName, read.Columns[2].ColumnName });
             Assert.Equal(48, read.Columns["COMMENT"].MaxLength);
-            // The all-blank row is dropped, and ' was written as ".
+            // The all-blank row is dropped; ' is kept, in the file and in the caller's table.
             Assert.Equal(2, read.Rows.Count);
-            Assert.Equal("Original port: it\"s", read.Rows[0]["COMMENT"]);
+            Assert.Equal("Original port: it's", read.Rows[0]["COMMENT"]);
+            Assert.Equal("Original port: it's", units.Rows[0]["COMMENT"]);
             Assert.Equal("DISKDRV", read.Rows[1]["PORT"]);
             Assert.Equal("", read.Rows[1]["COMMENT"].ToString());
+        }
+
+        [Fact]
+        public void AWriteThatFailsKeepsTheTableItWasToReplace()
+        {
+            string file = Path.Combine(folder, "units.dbf");
+            DataTable units = CharTable("NAME", "COMMENT");
+            units.Rows.Add("IODev1", "Pump station");
+            Assert.True(DBFFile.TryAndWrite(units, file));
+
+            // A text longer than a dBase text field can hold (254).
+            DataTable longer = new DataTable();
+            longer.Columns.Add("NAME");
+            longer.Columns.Add("COMMENT");
+            longer.Rows.Add("IODev1", new string('c', 300));
+            Assert.False(DBFFile.TryAndWrite(longer, file));
+
+            Assert.Equal("Pump station", DBFFile.TryAndRead(file).Rows[0]["COMMENT"]);
         }
 
         [Fact]
@@ -89,10 +108,11 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Equal(new object[] { "New", "Bob's, (test)", @"c:\o'neil\p\", "13/12/2026", "12:00", DBNull.Value, "COMPILED" }, read.Rows[1].ItemArray);
         }
 
-        [Fact]
-        public void NumericDateAndLogicalFieldsReadAsJetGivesThemAndDeletedRecordsAreSkipped()
+        /// <summary>
+        /// units.dbf as another program writes it: NAME C(8), NUMBER N(4), SINCE D(8), MEMORY L(1).
+        /// </summary>
+        private string WriteTypedUnits()
         {
-            // units.dbf as another program writes it: NAME C(8), NUMBER N(4), SINCE D(8), MEMORY L(1).
             string[] names = { "NAME", "NUMBER", "SINCE", "MEMORY" };
             string types = "CNDL";
             int[] widths = { 8, 4, 8, 1 };
@@ -114,9 +134,15 @@ namespace Torleren.EnvironmentManager.Tests
             }
             writer.Write((byte)0x0D);
             writer.Write(Encoding.ASCII.GetBytes(string.Concat(records) + "\x1A"));
-            File.WriteAllBytes(Path.Combine(folder, "units.dbf"), file.ToArray());
+            string path = Path.Combine(folder, "units.dbf");
+            File.WriteAllBytes(path, file.ToArray());
+            return path;
+        }
 
-            DataTable read = DBFFile.TryAndRead(Path.Combine(folder, "units.dbf"));
+        [Fact]
+        public void NumericDateAndLogicalFieldsReadAsJetGivesThemAndDeletedRecordsAreSkipped()
+        {
+            DataTable read = DBFFile.TryAndRead(WriteTypedUnits());
 
             Assert.Equal(new[] { typeof(string), typeof(double), typeof(DateTime), typeof(bool) },
                 new[] { read.Columns[0].DataType, read.Columns[1].DataType, read.Columns[2].DataType, read.Columns[3].DataType });
@@ -126,6 +152,23 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Equal(true, read.Rows[0]["MEMORY"]);
             Assert.Equal(new DateTime(2026, 12, 13), read.Rows[1]["SINCE"]);
             Assert.Equal(DBNull.Value, read.Rows[1]["MEMORY"]);
+        }
+
+        [Fact]
+        public void ATableReadWithNumericDateAndLogicalFieldsWritesBack()
+        {
+            // As the I/O device conversion reads units.dbf, changes it and writes it back.
+            string file = WriteTypedUnits();
+            DataTable units = DBFFile.TryAndRead(file);
+            units.Rows[0]["NAME"] = "IODev9";
+
+            Assert.True(DBFFile.TryAndWrite(units, file));
+
+            DataTable read = DBFFile.TryAndRead(file);
+            Assert.Equal(2, read.Rows.Count);
+            Assert.Equal("IODev9", read.Rows[0]["NAME"]);
+            Assert.Equal("12", read.Rows[0]["NUMBER"]);
+            Assert.Equal("IODev2", read.Rows[1]["NAME"]);
         }
     }
 }

@@ -139,10 +139,16 @@ namespace Torleren.EnvironmentManager
             OleDbCommand olecmd = new OleDbCommand(sqlQueryString, olecon);
 
             // Execute statement
-            int rowCount = olecmd.ExecuteNonQuery();
-
-            // Close database connection
-            olecon.Close();
+            int rowCount;
+            try
+            {
+                rowCount = olecmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                // Close database connection
+                olecon.Close();
+            }
 
             return (rowCount);
         }
@@ -221,8 +227,9 @@ namespace Torleren.EnvironmentManager
         }
 
         /// <summary>
-        /// Deletes any existing file and recreates it. Every column becomes Char(MaxLength), so a
-        /// column with no MaxLength set (-1) gives an invalid type. Values are written as text, one
+        /// Moves any existing file aside to a -bak file and recreates it; the old file is put back
+        /// if the new one cannot be written. Every column becomes Char(MaxLength), or for a column
+        /// with no MaxLength set (-1) Char of its longest value. Values are written as text, one
         /// parameterised insert per row.
         /// </summary>
         private static Boolean Write(DataTable dataTable, string dbfFile)
@@ -241,11 +248,13 @@ namespace Torleren.EnvironmentManager
             }
 
             // Check if target file alreadty exists
+            string bakFile = dbfFile + "-bak";   // the old table, kept until the new one is written
+            File.Delete(bakFile);
         	if (File.Exists(dbfFile))
             {            	
         	    try
                 {
-        		    File.Delete(dbfFile);
+        		    File.Move(dbfFile, bakFile);
                 }
                 
         	    catch(Exception ex)
@@ -271,14 +280,26 @@ namespace Torleren.EnvironmentManager
             for (Int32 cntCols = 0; cntCols < dataTable.Columns.Count; cntCols++)
             {
                 statementOne = statementOne + "[" + dataTable.Columns[cntCols].ColumnName.ToString() + "]";
+
+                // Non-text columns read by Read have no MaxLength (-1); they take the width of
+                // their longest value as text.
+                Int32 width = dataTable.Columns[cntCols].MaxLength;
+                if (width < 0)
+                {
+                    width = 1;
+                    foreach (DataRow widthRow in dataTable.Rows)
+                    {
+                        width = Math.Max(width, widthRow[cntCols].ToString().Length);
+                    }
+                }
     
                 if (cntCols == (dataTable.Columns.Count - 1))
                 {
-                    statementOne = statementOne + (" Char(" + dataTable.Columns[cntCols].MaxLength + ") )");
+                    statementOne = statementOne + (" Char(" + width + ") )");
                 }
                 else
                 {
-                    statementOne = statementOne + (" Char(" + dataTable.Columns[cntCols].MaxLength + "), ");
+                    statementOne = statementOne + (" Char(" + width + "), ");
                 }
             }
             
@@ -311,10 +332,6 @@ namespace Torleren.EnvironmentManager
                             cDataSet.Tables[0].Columns.Add(cDataColumn1);
                         }
 
-                        // Single quotes become double quotes in the caller's DataTable itself, so
-                        // the source data is changed.
-                        dataTable.Rows[cntRows][cntCol] = dataTable.Rows[cntRows][cntCol].ToString().Replace("\'", "\"");
-
                         if (cntCol == (dataTable.Columns.Count - 1))
                         {
                             xStatement = xStatement + "? ) ;";
@@ -335,12 +352,21 @@ namespace Torleren.EnvironmentManager
 
                 // Close connection to DB
                 cOleDbConnection.Close();
+                File.Delete(bakFile);
                 
                 bResult = true;
 			}
 			
 			catch
 			{
+                // The connection is closed and the old table, if any, put back in place of the
+                // part written.
+                cOleDbConnection.Close();
+                if (File.Exists(bakFile))
+                {
+                    File.Delete(dbfFile);
+                    File.Move(bakFile, dbfFile);
+                }
                 bResult = false;
 			}
         
