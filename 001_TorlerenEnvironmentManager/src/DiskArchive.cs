@@ -235,17 +235,17 @@ namespace Torleren.EnvironmentManager
 
               //* Read compressed file in chunks *//
               long numBytesInFile = zipEntry.Size;
-              // Empty files or entries with unknown size (-1) skip the copy loop and are left as
-              // zero-length files.
-              if (numBytesInFile > 0)
+              // Empty files skip the copy loop and are left as zero-length files. Entries with
+              // unknown size (-1), whose size follows their data, are read to their end.
+              if (numBytesInFile != 0)
               {
                 int numBytesReadFromFile = 0;
-                while (numBytesReadFromFile < numBytesInFile)
+                while (numBytesInFile < 0 || numBytesReadFromFile < numBytesInFile)
                 {
                   byte[] bytes;
                   // The last chunk is cut down to the bytes left, for example 250000 bytes with a
                   // 100000 chunk size reads 100000, 100000, then 50000.
-                  if (numBytesInFile - numBytesReadFromFile < chunkSize)
+                  if (numBytesInFile >= 0 && numBytesInFile - numBytesReadFromFile < chunkSize)
                   {
                     bytes = new byte[numBytesInFile - numBytesReadFromFile];
                   }
@@ -255,22 +255,25 @@ namespace Torleren.EnvironmentManager
                   }
 
                   //* Read decompressed bytes to buffer *//
-                  zipInputStream.Read(bytes, 0, bytes.Length);
+                  // A read may return fewer bytes than asked for, and 0 at the entry's end.
+                  int numBytesInChunk = zipInputStream.Read(bytes, 0, bytes.Length);
+                  if (numBytesInChunk <= 0)
+                    break;
 
                   //* Write bytes to output disk file *//
-                  outputDiskFile.Write(bytes, 0, bytes.Length);
+                  outputDiskFile.Write(bytes, 0, numBytesInChunk);
 
                   //* Total number of bytes read for file *//
-                  numBytesReadFromFile += bytes.Length;
+                  numBytesReadFromFile += numBytesInChunk;
 
                   //* Total number of bytes read overall *//
-                  numBytesRead += bytes.Length;
+                  numBytesRead += numBytesInChunk;
 
                   //* Update progress *//
                   if (worker != null)
                   {
                     worker.Locker.WaitOne();
-                    worker.StepsCompleted(bytes.Length);
+                    worker.StepsCompleted(numBytesInChunk);
                   }
 
                   //* End *//
@@ -373,7 +376,11 @@ namespace Torleren.EnvironmentManager
               bytes = new byte[chunkSize];
             }
             if (IsCancelPending())
+            {
+              // The entry ends with what was written, so it closes without a size mismatch.
+              zipEntry.Size = bytesRead;
               break;
+            }
 
             if (worker != null && bReportProgressMessage && bytesRead > 0)
             {
@@ -487,6 +494,7 @@ namespace Torleren.EnvironmentManager
           contents[currentEntry] = zipEntry.Name;
           currentEntry++;
         }
+        archive.Close();
       }
       catch
       {
