@@ -70,5 +70,28 @@ namespace Torleren.EnvironmentManager.Tests
             {
             }
         }
+
+        [Fact]
+        public void AnExportThatCannotReadAFileLeavesNoPartialArchive()
+        {
+            // Export takes entry names relative to the store, so the set must be in it.
+            string set = Path.Combine(ProductManager.Instance.BaseStorageFolder, "7.20_Locked" + Guid.NewGuid().ToString("N") + "_(7.20.1234.000)");
+            Directory.CreateDirectory(set);
+            string ecf = Path.Combine(folder, "sets.ecf");
+            try
+            {
+                // A file another program holds open without sharing.
+                using (new FileStream(Path.Combine(set, "CiDebugHelp.dll"), FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    Assert.Throws<IOException>(() => new ECFArchive().Export(ecf, new[] { set }, "7.20", "7.20"));
+                }
+
+                Assert.False(File.Exists(ecf));
+            }
+            finally
+            {
+                Directory.Delete(set, true);
+            }
+        }
     }
 }

@@ -147,7 +147,17 @@ namespace Torleren.EnvironmentManager
 					worker.Locker.WaitOne();
 					worker.PushMessage(entryName);
 				}
-				AddFile(file, entryName);
+				try
+				{
+					AddFile(file, entryName);
+				}
+				catch
+				{
+					// The archive is closed and removed, so no locked partial backup stays behind.
+					Finish();
+					File.Delete(outputCTZFilePath);
+					throw;
+				}
 				// Checked after AddFile, so a cancelled file does not count in fileCount.
 				if (IsCancelPending())
 				{

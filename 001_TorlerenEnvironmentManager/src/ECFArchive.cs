@@ -73,7 +73,17 @@ namespace Torleren.EnvironmentManager
             ProductManager.Instance.BaseStorageFolder.Length
             );
 
-          AddFile(diskFilePath, zipEntryPath);
+          try
+          {
+            AddFile(diskFilePath, zipEntryPath);
+          }
+          catch
+          {
+            // The archive is closed and removed, so no locked partial file stays behind.
+            Finish();
+            File.Delete(outputFilePath);
+            throw;
+          }
 
           if (IsCancelPending()) { break; }
           numFiles++;
