@@ -94,5 +94,18 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Single(MasterRows("again"));
             Assert.True(File.Exists(Path.Combine(product.UserPath, "again/rdb.rdb")));
         }
+
+        [Fact]
+        public void RestoreLetsGoOfTheBackupFile()
+        {
+            string ctz = Path.Combine(root, "example.ctz");
+            Assert.True(new CTZArchive().Backup(ctz, example, CTZArchive.OperationFlags.None));
+            Assert.True(new CTZArchive().Restore(ctz, "again", product, CTZArchive.OperationFlags.None));
+
+            // Nothing holds the backup open any more, so it can be written over at once.
+            using (File.Open(ctz, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+            }
+        }
     }
 }

@@ -207,12 +207,14 @@ namespace Torleren.EnvironmentManager
 			}
 
 			// test 
-			ZipFile zipFile = new ZipFile(inputCTZFilePath);
-			// FindFirstError stops at the first bad entry, and the handler keeps that entry's
-			// message for the exception.
-			if (!zipFile.TestArchive(true, TestStrategy.FindFirstError, new ZipTestResultHandler(zipTestResultHandler)))
+			using (ZipFile zipFile = new ZipFile(inputCTZFilePath))
 			{
-				throw new ZipException(zipTestResultMessage);
+				// FindFirstError stops at the first bad entry, and the handler keeps that entry's
+				// message for the exception.
+				if (!zipFile.TestArchive(true, TestStrategy.FindFirstError, new ZipTestResultHandler(zipTestResultHandler)))
+				{
+					throw new ZipException(zipTestResultMessage);
+				}
 			}
 
 			// unzip the contents of the archive into the scada directory
@@ -333,7 +335,7 @@ namespace Torleren.EnvironmentManager
 					if (projectName.Length == 0)
 					{
 						// couldn't find the project name anywhere, so base it on the directory name
-						projectName = Path.GetFileName(projectDir);
+						projectName = Path.GetFileName(projectDir.TrimEnd('\\'));
 					}
 				}
 
