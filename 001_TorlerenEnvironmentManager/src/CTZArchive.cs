@@ -61,6 +61,7 @@ namespace Torleren.EnvironmentManager
 				projectCit.Description,
 				projectCit.MajorRevision, projectCit.MinorRevision, projectCit.Date, projectCit.Time,
 				projectCit.CompilationState);
+			projectCit.Close();
 			projectCit = null;
 			GC.Collect();
 
@@ -357,8 +358,11 @@ namespace Torleren.EnvironmentManager
 					projectCit == null ? "" : projectCit.Privilege.Replace("'", "''"),
 					projectCit == null ? "" : projectCit.CompilationState.Replace("'", "''")
 					);
-				// The reference is dropped before the insert so that project.cit is released
-				// before master.dbf is touched.
+				// project.cit is released and the reference dropped before master.dbf is touched.
+				if (projectCit != null)
+				{
+					projectCit.Close();
+				}
 				projectCit = null; // hoping this will allow the file to be written to/deleted/alterable if it exists
 				GC.Collect();
 				int records = DBFFile.TryAndExecuteNonQuery(insertCommand, masterDBFPath);

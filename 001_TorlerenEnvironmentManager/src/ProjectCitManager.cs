@@ -246,7 +246,7 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
             }
             if (projectCitFile == string.Empty)
             {
-                throw new ArgumentException("projectCitFile", "A project.cit file must be specified");
+                throw new ArgumentException("A project.cit file must be specified", "projectCitFile");
             }
             if (!File.Exists(projectCitFile))
             {
@@ -254,8 +254,17 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
             }
 
             this.projectCitFile = projectCitFile;
-            OpenStreams();
-            ReadFields();
+            try
+            {
+                OpenStreams();
+                ReadFields();
+            }
+            catch
+            {
+                // What was opened is released, as no caller gets an instance to close.
+                Close();
+                throw;
+            }
         }
 
         public string Name
@@ -409,12 +418,13 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
         /// <summary>
         /// Writes every cached field back to the start of its stream in the same order as
         /// ReadFields. The read and written locals only receive the byte counts and seek positions
-        /// reported by the calls.
+        /// reported by the calls; written is a long, as Seek reports a 64-bit position.
         /// </summary>
         public unsafe void WriteFields()
         {
             byte[] data = new byte[1000];
-            int read = 0,written = 0;
+            int read = 0;
+            long written = 0;
             IntPtr readPtr = new IntPtr(&read);
             IntPtr writePtr = new IntPtr(&written);
             UTF8Encoding decoder = new UTF8Encoding();
@@ -503,11 +513,17 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
         }
 
         /// <summary>
-        /// Does nothing; the storage and streams are released only when their COM wrappers are
-        /// collected.
+        /// Releases the streams and the storage, so the file can be opened again at once.
         /// </summary>
         public void Close()
         {
+            foreach (object opened in new object[] { nameStream, compStateStream, descStream, majorRevStream, minorRevStream,
+                                                     dateStream, timeStream, versionStream, styleStream, resStream, showTitleStream,
+                                                     backgroundStream, privilegeStream, projectOIDStream, project })
+            {
+                if (opened != null)
+                    Marshal.ReleaseComObject(opened);
+            }
         }
     }
 }
