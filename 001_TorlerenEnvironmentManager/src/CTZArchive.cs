@@ -61,6 +61,7 @@ namespace Torleren.EnvironmentManager
 				projectCit.Description,
 				projectCit.MajorRevision, projectCit.MinorRevision, projectCit.Date, projectCit.Time,
 				projectCit.CompilationState);
+			projectCit.Close();
 			projectCit = null;
 			GC.Collect();
 
@@ -147,7 +148,17 @@ namespace Torleren.EnvironmentManager
 					worker.Locker.WaitOne();
 					worker.PushMessage(entryName);
 				}
-				AddFile(file, entryName);
+				try
+				{
+					AddFile(file, entryName);
+				}
+				catch
+				{
+					// The archive is closed and removed, so no locked partial backup stays behind.
+					Finish();
+					File.Delete(outputCTZFilePath);
+					throw;
+				}
 				// Checked after AddFile, so a cancelled file does not count in fileCount.
 				if (IsCancelPending())
 				{
@@ -197,12 +208,14 @@ namespace Torleren.EnvironmentManager
 			}
 
 			// test 
-			ZipFile zipFile = new ZipFile(inputCTZFilePath);
-			// FindFirstError stops at the first bad entry, and the handler keeps that entry's
-			// message for the exception.
-			if (!zipFile.TestArchive(true, TestStrategy.FindFirstError, new ZipTestResultHandler(zipTestResultHandler)))
+			using (ZipFile zipFile = new ZipFile(inputCTZFilePath))
 			{
-				throw new ZipException(zipTestResultMessage);
+				// FindFirstError stops at the first bad entry, and the handler keeps that entry's
+				// message for the exception.
+				if (!zipFile.TestArchive(true, TestStrategy.FindFirstError, new ZipTestResultHandler(zipTestResultHandler)))
+				{
+					throw new ZipException(zipTestResultMessage);
+				}
 			}
 
 			// unzip the contents of the archive into the scada directory
@@ -323,7 +336,7 @@ namespace Torleren.EnvironmentManager
 					if (projectName.Length == 0)
 					{
 						// couldn't find the project name anywhere, so base it on the directory name
-						projectName = Path.GetFileName(projectDir);
+						projectName = Path.GetFileName(projectDir.TrimEnd('\\'));
 					}
 				}
 
@@ -345,8 +358,11 @@ namespace Torleren.EnvironmentManager
 					projectCit == null ? "" : projectCit.Privilege.Replace("'", "''"),
 					projectCit == null ? "" : projectCit.CompilationState.Replace("'", "''")
 					);
-				// The reference is dropped before the insert so that project.cit is released
-				// before master.dbf is touched.
+				// project.cit is released and the reference dropped before master.dbf is touched.
+				if (projectCit != null)
+				{
+					projectCit.Close();
+				}
 				projectCit = null; // hoping this will allow the file to be written to/deleted/alterable if it exists
 				GC.Collect();
 				int records = DBFFile.TryAndExecuteNonQuery(insertCommand, masterDBFPath);
