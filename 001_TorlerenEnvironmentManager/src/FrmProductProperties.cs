@@ -371,21 +371,33 @@ namespace Torleren.EnvironmentManager
                     {
                         string newIni = Path.Combine(product.BinPath, "torleren.ini");
 
-                        // Any existing torleren.ini in BIN is deleted first because File.Move
-                        // throws when the destination exists. Cancel sets finished, so no move
+                        // File.Move throws when the destination exists, so the INI is first moved
+                        // in beside any existing torleren.ini in BIN, which is deleted only once
+                        // that has worked. A move that fails (no rights, file in use) is reported
+                        // and leaves both files where they were. Cancel sets finished, so no move
                         // happens.
                         if (File.Exists(newIni))
                             if (UserInterface.AskQuestion("Move INI to BIN directory",
                                 "The file '" + newIni + "' already exists.\r\nOverwrite?",
-                                MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2) == DialogResult.OK)
-                                File.Delete(newIni);
-                            else
+                                MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                                 finished = true;
                         if (!finished)
                         {
-                            File.Move(product.INIPath, newIni);
-                            product.INIPath = txtINIPath.Text = newIni;
-                            moveCompleted = true;
+                            try
+                            {
+                                File.Move(product.INIPath, newIni + ".new");
+                                File.Delete(newIni);
+                                File.Move(newIni + ".new", newIni);
+                                product.INIPath = txtINIPath.Text = newIni;
+                                moveCompleted = true;
+                            }
+                            catch (Exception ex)
+                            {
+                                if (!File.Exists(product.INIPath) && File.Exists(newIni + ".new"))
+                                    File.Move(newIni + ".new", product.INIPath);
+                                UserInterface.ShowMessage("Move INI to BIN directory", ex.Message, MessageBoxIcon.Error);
+                                finished = true;
+                            }
                         }
                     }
                 }
