@@ -242,7 +242,8 @@ namespace Torleren.EnvironmentManager
 
             this.product = product;
 
-            toolTip = new System.Windows.Forms.ToolTip();
+            components = new System.ComponentModel.Container();
+            toolTip = new System.Windows.Forms.ToolTip(components);
             toolTip.SetToolTip(btnMoveINIToBIN, "For v7.00 and below, to make managing multiple SCADA installations\neasier, it is recommended you store your INI file in the BIN directory.");
             toolTip.ToolTipIcon = ToolTipIcon.Info;
             toolTip.ToolTipTitle = "Tip";
