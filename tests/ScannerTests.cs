@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,19 +33,58 @@ namespace Torleren.EnvironmentManager.Tests
             typeof(FrmScanner).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(scanner, value);
         }
 
-        [Fact]
-        public void SearchUnderAFolderFindsTheProductWhoseINIIsInAConfigFolder()
+        /// <summary>
+        /// Copies the stand-in installation's 7.30 (stubs/standin/layout) to the folder, its INI
+        /// pointing at the copy, and returns that INI.
+        /// </summary>
+        internal static string CopyStandin730(string copy)
         {
-            // The stand-in installation's 7.30 (stubs/standin/layout), its INI pointing at the copy,
-            // and an INI that is not in a config folder.
             string standin = Path.Combine(Environment.GetEnvironmentVariable("EM_STANDIN"), "v730");
-            string copy = Path.Combine(root, "scada");
             foreach (string dir in Directory.GetDirectories(standin, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(copy + dir.Substring(standin.Length));
             foreach (string file in Directory.GetFiles(standin, "*", SearchOption.AllDirectories))
                 File.Copy(file, copy + file.Substring(standin.Length));
             string ini = Path.Combine(copy, "config/torleren.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace(standin, copy));
+            return ini;
+        }
+
+        /// <summary>
+        /// Runs ScanThread on a thread of its own, as Scan does for a search from the window.
+        /// </summary>
+        private Thread StartScanThread(List<Exception> errors)
+        {
+            MethodInfo scanThread = typeof(FrmScanner).GetMethod("ScanThread", BindingFlags.NonPublic | BindingFlags.Instance);
+            Thread thread = new Thread(() =>
+            {
+                try { scanThread.Invoke(scanner, null); }
+                catch (Exception ex) { errors.Add(ex); }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>
+        /// Runs the window's messages, which the scan thread's Invoke calls wait for, until it ends.
+        /// </summary>
+        private static void RunMessagesUntilItEnds(Thread thread)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (thread.IsAlive && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.False(thread.IsAlive);
+        }
+
+        [Fact]
+        public void SearchUnderAFolderFindsTheProductWhoseINIIsInAConfigFolder()
+        {
+            // The stand-in installation's 7.30 and an INI that is not in a config folder.
+            string copy = Path.Combine(root, "scada");
+            string ini = CopyStandin730(copy);
             File.Copy(ini, Path.Combine(copy, "bin/torleren.ini"));
 
             // The search AutoScan runs, without the save that follows it.
@@ -69,6 +109,29 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.False((bool)Field("scanning"));
             Assert.Equal(DialogResult.None, scanner.DialogResult);
             Assert.True(scanner.Visible);
+        }
+
+        [Fact]
+        public void AfterStopScanSaveAndCancelWaitForTheScanThreadToEnd()
+        {
+            Directory.CreateDirectory(root);
+            scanner.Show();
+            ((TextBox)Field("txtSpecificFolder")).Text = root;
+            Button scan = (Button)Field("btnScan");
+            // As Scan starts it; the thread then waits for the window's messages.
+            SetField("scanning", true);
+            List<Exception> errors = new List<Exception>();
+            Thread thread = StartScanThread(errors);
+
+            scan.PerformClick();
+            Assert.False(scan.Enabled);
+            Assert.False(((Button)Field("btnSave")).Enabled);
+            ((Button)Field("btnCancel")).PerformClick();
+            Assert.True(scanner.Visible);
+
+            RunMessagesUntilItEnds(thread);
+            Assert.Empty(errors);
+            Assert.True(scan.Enabled);
         }
     }
 }

@@ -16,6 +16,11 @@ namespace Torleren.EnvironmentManager
         #region Fields (8) 
 
         private bool scanning;
+        /// <summary>
+        /// Set by Stop and cleared by the scan thread as it ends; until then Scan, Save and Cancel
+        /// wait, because the thread still uses the found products and the form.
+        /// </summary>
+        private bool stopping;
         private bool autoScan;
         private int totalDirectories;
         private BackgroundWorkerEx worker;
@@ -133,8 +138,9 @@ namespace Torleren.EnvironmentManager
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // While a scan is running, Cancel acts as Stop and leaves the form open.
-            if (!scanning)
+            // While a scan is running, Cancel acts as Stop and leaves the form open; while it is
+            // stopping, Scan is disabled and Cancel does nothing.
+            if (!scanning && !stopping)
             {
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
@@ -177,7 +183,7 @@ namespace Torleren.EnvironmentManager
                 enab = Directory.Exists(txtSpecificFolder.Text);
             else
                 enab = true;
-            btnScan.Enabled = enab;
+            btnScan.Enabled = enab && !stopping;
             if (scanning)
             {
                 // Save stays disabled while scanning, because foundProducts is still being filled
@@ -188,7 +194,7 @@ namespace Torleren.EnvironmentManager
             else
             {
                 btnScan.Text = Program.GetLocalisedString("Scan");
-                btnSave.Enabled = resultsList.Items.Count > 0;
+                btnSave.Enabled = resultsList.Items.Count > 0 && !stopping;
                 if (btnSave.Enabled && focusChangeAllowed)
                     btnSave.Focus();
             }
@@ -209,6 +215,7 @@ namespace Torleren.EnvironmentManager
             if (scanning)
             {
                 scanning = false;
+                stopping = true;
                 UpdateScanBtn();
             }
             else
@@ -378,10 +385,12 @@ namespace Torleren.EnvironmentManager
             }
             finally
             {
-                // Resetting scanning here lets UpdateScanBtn show "Scan" again and re-enable Save.
+                // Resetting scanning and stopping here lets UpdateScanBtn show "Scan" again and
+                // re-enable Scan and Save.
                 // Outside auto mode, UpdateScanBtn touches controls, so it is marshalled through
                 // Invoke.
                 scanning = false;
+                stopping = false;
                 System.Diagnostics.Debug.WriteLine(String.Format("FrmScanner: in Finally {0}", ProductManager.Instance.Products.Count));
                 if (autoScan == false )
                 {
