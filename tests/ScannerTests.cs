@@ -133,5 +133,24 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Empty(errors);
             Assert.True(scan.Enabled);
         }
+
+        [Fact]
+        public void TheSeparatorIsAddedToTheFolderOnTheWindowThread()
+        {
+            Directory.CreateDirectory(root);
+            scanner.Show();
+            TextBox folder = (TextBox)Field("txtSpecificFolder");
+            folder.Text = root;
+            List<Thread> changedOn = new List<Thread>();
+            folder.TextChanged += delegate { changedOn.Add(Thread.CurrentThread); };
+            SetField("scanning", true);
+            List<Exception> errors = new List<Exception>();
+
+            RunMessagesUntilItEnds(StartScanThread(errors));
+
+            Assert.Empty(errors);
+            Assert.Equal(root + Path.DirectorySeparatorChar, folder.Text);
+            Assert.Equal(new[] { Thread.CurrentThread }, changedOn);
+        }
     }
 }

@@ -289,10 +289,14 @@ namespace Torleren.EnvironmentManager
             {
                 // The folder text is never empty here, because Scan stays disabled unless
                 // Directory.Exists accepts the text. Appending the separator changes the text box,
-                // which raises TextChanged and refreshes the Scan button.
-                if (txtSpecificFolder.Text[txtSpecificFolder.Text.Length - 1] != Path.DirectorySeparatorChar)
-                    txtSpecificFolder.Text += Path.DirectorySeparatorChar;
-                searchFolders.Add(txtSpecificFolder.Text);
+                // which raises TextChanged and refreshes the Scan button, so it is done on the UI
+                // thread.
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    if (txtSpecificFolder.Text[txtSpecificFolder.Text.Length - 1] != Path.DirectorySeparatorChar)
+                        txtSpecificFolder.Text += Path.DirectorySeparatorChar;
+                    searchFolders.Add(txtSpecificFolder.Text);
+                }));
             }
             else if (radioLocalHDDs.Checked)
             {
