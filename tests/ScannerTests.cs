@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Torleren.EnvironmentManager.Tests
@@ -151,6 +154,37 @@ namespace Torleren.EnvironmentManager.Tests
             Assert.Empty(errors);
             Assert.Equal(root + Path.DirectorySeparatorChar, folder.Text);
             Assert.Equal(new[] { Thread.CurrentThread }, changedOn);
+        }
+
+        [Fact]
+        public void AutoScanSavesWhatItFoundBesideAFolderTheUserCannotRead()
+        {
+            // An installation registered in the stand-in registry, whose config and bin folders the
+            // automatic search looks in; its bin folder holds a folder the user cannot read.
+            string ini = CopyStandin730(Path.Combine(root, "scada"));
+            string locked = Path.Combine(root, "scada", "bin", "locked");
+            Directory.CreateDirectory(locked);
+            Process.Start("chmod", "000 \"" + locked + "\"").WaitForExit();
+            string key = @"SOFTWARE\Torleren\SCADA Installs\" + Path.GetFileName(root);
+            using (RegistryKey version = Registry.LocalMachine.CreateSubKey(key + @"\7.30"))
+                version.SetValue("DefaultINIPath", ini);
+            ScadaProductArray products = ProductManager.Instance.Products;
+            ProductManager.Instance.Products = new ScadaProductArray();
+            try
+            {
+                BackgroundWorkerEx worker = new BackgroundWorkerEx();
+                worker.WorkerReportsProgress = true;
+
+                WithoutRootRights.Run(() => scanner.AutoScan(worker));
+
+                Assert.Contains(ProductManager.Instance.Products.Cast<ScadaProduct>(), p => p.INIPath == ini);
+            }
+            finally
+            {
+                ProductManager.Instance.Products = products;
+                Registry.LocalMachine.DeleteSubKeyTree(key);
+                Process.Start("chmod", "755 \"" + locked + "\"").WaitForExit();
+            }
         }
     }
 }

@@ -360,8 +360,16 @@ namespace Torleren.EnvironmentManager
                     {
                         if (worker.CancellationPending == true)
                             return;
-                        string[] allDirs = Directory.GetDirectories(folder, "*", SearchOption.AllDirectories);
-                        totalDirectories += allDirs.Length;
+                        try
+                        {
+                            string[] allDirs = Directory.GetDirectories(folder, "*", SearchOption.AllDirectories);
+                            totalDirectories += allDirs.Length;
+                        }
+                        catch
+                        {
+                            // A subfolder that cannot be read leaves this folder out of the count;
+                            // DirSearch skips only that subfolder.
+                        }
                     }
                 }
                 worker.SetProgressStyle(ProgressBarStyle.Continuous);
