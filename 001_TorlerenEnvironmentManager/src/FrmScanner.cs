@@ -275,10 +275,13 @@ namespace Torleren.EnvironmentManager
                                     if (Directory.Exists(binPath))
                                         searchFolders.Add(binPath);
                                 }
+                                versionKey.Close();
                             }
                         }
+                        productKey.Close();
                     }
                 }
+                key.Close();
             }
         }
 
