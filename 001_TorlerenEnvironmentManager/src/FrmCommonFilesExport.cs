@@ -65,8 +65,8 @@ namespace Torleren.EnvironmentManager
                     dlg.ShowDialog();
                 }
 
-                // An empty error message is taken as success; ExportCommonFiles fills it only when
-                // the export throws.
+                // An empty error message is taken as success; ExportCommonFiles clears it and fills
+                // it only when the export throws.
                 if (exportErrorMsg.Length == 0)
                 {
                     OperationCompleted = true;
@@ -153,6 +153,7 @@ namespace Torleren.EnvironmentManager
             string[] paths = new string[numItems];
 
             ECFArchive ecfArchive = new ECFArchive(thread);
+            exportErrorMsg = "";
 
             int itemIndex = 0;
             foreach (int index in itemListBox.CheckedIndices)

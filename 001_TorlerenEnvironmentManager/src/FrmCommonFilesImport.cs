@@ -179,6 +179,7 @@ namespace Torleren.EnvironmentManager
 			BackgroundWorkerEx worker = (BackgroundWorkerEx)args[0];
 
 			ECFArchive archive = new ECFArchive( worker );
+			importErrorMsg = "";
 
 			try
 			{

@@ -20,8 +20,8 @@ namespace Torleren.EnvironmentManager
     public partial class FrmLogFileCollection : FrmListOperation
     {
         /// <summary>
-        /// Stays empty unless CollectLogFiles catches an exception; btnOperation_Click reads it to
-        /// choose between the success and failure messages.
+        /// Cleared by each CollectLogFiles and set only when it catches an exception;
+        /// btnOperation_Click reads it to choose between the success and failure messages.
         /// </summary>
         private string collectionErrorMsg = "";
         private string archiveFilePath = "";
@@ -241,6 +241,7 @@ namespace Torleren.EnvironmentManager
             BackgroundWorkerEx worker = (BackgroundWorkerEx)args[0];
 
             DiskArchive archive = new DiskArchive(worker, true);
+            collectionErrorMsg = "";
 
             try
             {

@@ -1,0 +1,58 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Torleren.EnvironmentManager.Tests
+{
+    /// <summary>
+    /// The log file collection dialog on a copy of the stand-in installation's 7.30.
+    /// </summary>
+    public class LogFileCollectionTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly string root = Path.Combine(Path.GetTempPath(), "logs" + Guid.NewGuid().ToString("N"));
+        private readonly string ini;
+        private readonly ScadaProduct product;
+
+        public LogFileCollectionTests()
+        {
+            ini = ScannerTests.CopyStandin730(Path.Combine(root, "scada"));
+            product = new ScadaProduct(ini);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(root, true);
+        }
+
+        /// <summary>
+        /// Collects the checked files to the path and returns the error message the dialog then
+        /// shows, empty for success.
+        /// </summary>
+        private static string Collect(FrmLogFileCollection form, string path)
+        {
+            BackgroundWorkerEx worker = new BackgroundWorkerEx();
+            worker.WorkerReportsProgress = true;
+            typeof(FrmLogFileCollection).GetField("archiveFilePath", Private).SetValue(form, path);
+            typeof(FrmLogFileCollection).GetMethod("CollectLogFiles", Private).Invoke(form, new object[] { null, new DoWorkEventArgs(new object[] { worker, null }) });
+            return (string)typeof(FrmLogFileCollection).GetField("collectionErrorMsg", Private).GetValue(form);
+        }
+
+        [Fact]
+        public void CollectionThatSucceedsAfterAFailedOneIsReportedAsASuccess()
+        {
+            using (FrmLogFileCollection form = new FrmLogFileCollection(product))
+            {
+                form.Show();
+                Assert.NotEqual("", Collect(form, Path.Combine(root, "missing", "logs.zip")));
+
+                string zip = Path.Combine(root, "logs.zip");
+                Assert.Equal("", Collect(form, zip));
+                Assert.True(File.Exists(zip));
+            }
+        }
+    }
+}
