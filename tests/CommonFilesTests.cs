@@ -82,6 +82,22 @@ namespace Torleren.EnvironmentManager.Tests
         }
 
         [Fact]
+        public void CancelledExportIsNotReportedAsASuccess()
+        {
+            // Cancelled as the set's last file is stored: an empty file, which takes no chunk in
+            // which a cancel is seen.
+            File.WriteAllText(Path.Combine(set, "CiDebugHelp.dll"), "");
+            string ecf = Path.Combine(temp, "sets.ecf");
+            BackgroundWorkerEx worker = Worker();
+            worker.CancelAsync();
+            using (FrmCommonFilesExport form = ExportForm())
+            {
+                Assert.NotEqual("", Export(form, ecf, worker));
+            }
+            Assert.False(File.Exists(ecf));
+        }
+
+        [Fact]
         public void ImportThatSucceedsAfterAFailedOneIsReportedAsASuccess()
         {
             string ecf = Path.Combine(temp, "sets.ecf");

@@ -66,7 +66,7 @@ namespace Torleren.EnvironmentManager
                 }
 
                 // An empty error message is taken as success; ExportCommonFiles clears it and fills
-                // it only when the export throws.
+                // it only when the export throws or is cancelled.
                 if (exportErrorMsg.Length == 0)
                 {
                     OperationCompleted = true;
@@ -164,7 +164,11 @@ namespace Torleren.EnvironmentManager
 
             try
             {
-                ecfArchive.Export(exportFilePath, paths, lowestVersion, highestVersion);
+                // Export returns false when cancelled, after deleting the partial archive.
+                if (!ecfArchive.Export(exportFilePath, paths, lowestVersion, highestVersion))
+                {
+                    exportErrorMsg = "The export was cancelled.";
+                }
             }
             catch (Exception ex)
             {
