@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +29,11 @@ namespace Torleren.EnvironmentManager.Tests
             Directory.Delete(root, true);
         }
 
+        private static CheckedListBox List(FrmLogFileCollection form)
+        {
+            return (CheckedListBox)typeof(FrmListOperation).GetField("itemListBox", Private).GetValue(form);
+        }
+
         /// <summary>
         /// Collects the checked files to the path and returns the error message the dialog then
         /// shows, empty for success.
@@ -52,6 +58,19 @@ namespace Torleren.EnvironmentManager.Tests
                 string zip = Path.Combine(root, "logs.zip");
                 Assert.Equal("", Collect(form, zip));
                 Assert.True(File.Exists(zip));
+            }
+        }
+
+        [Fact]
+        public void ListsTheLogFilesWhenTheProductINIIsGone()
+        {
+            File.Delete(ini);
+            using (FrmLogFileCollection form = new FrmLogFileCollection(product))
+            {
+                form.Show();
+                string log = Path.Combine(root, "scada", "logs", "syslog.dat");
+                Assert.Contains(List(form).Items.Cast<string>(), item => item.StartsWith(log + " - "));
+                Assert.DoesNotContain(List(form).Items.Cast<string>(), item => item.StartsWith(ini));
             }
         }
     }

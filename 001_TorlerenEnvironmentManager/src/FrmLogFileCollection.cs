@@ -84,7 +84,8 @@ namespace Torleren.EnvironmentManager
         protected override void EnumerateListItems()
         {
             // Add the product.ini
-            logFileList.Add(product.INIPath);
+            if (File.Exists(product.INIPath))
+                logFileList.Add(product.INIPath);
 
             // SearchFolder skips folders that do not exist, so products without these folders add
             // nothing here.
@@ -130,8 +131,8 @@ namespace Torleren.EnvironmentManager
             foreach (string logFilePath in logFileList)
             {
                 // FileInfo.Length throws when the file does not exist, so every path added above
-                // must exist at enumeration time. SearchFolder and the File.Exists check guarantee
-                // this for everything except product.INIPath.
+                // must exist at enumeration time. SearchFolder and the File.Exists checks guarantee
+                // this.
                 FileInfo fi = new FileInfo( logFilePath );
                 itemListBox.Items.Add(string.Format("{0} - ({1})", logFilePath, CodeUtilities.MakeFriendlySize(fi.Length)), true);
                 totalBytes += fi.Length;
