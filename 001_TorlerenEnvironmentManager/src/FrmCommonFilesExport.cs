@@ -113,12 +113,12 @@ namespace Torleren.EnvironmentManager
                 }
                 else
                 {
-                    // Versions are compared as plain strings, not numerically.
-                    if (productVersion.CompareTo(versionMin) < 0)
+                    // Versions are compared numerically, part by part.
+                    if (new Version(productVersion).CompareTo(new Version(versionMin)) < 0)
                     {
                         versionMin = productVersion;
                     }
-                    if (productVersion.CompareTo(versionMax) > 0)
+                    if (new Version(productVersion).CompareTo(new Version(versionMax)) > 0)
                     {
                         versionMax = productVersion;
                     }
