@@ -592,6 +592,7 @@ namespace Torleren.EnvironmentManager
                     rtfToExport.SelectionFont = projectSummaryTree.Font;
 
                     rtfToExport.SaveFile(fileName, RichTextBoxStreamType.RichText);
+                    rtfToExport.Dispose();
 
                     // The path is quoted so a name with spaces reaches WordPad as one argument.
                     CodeUtilities.RunNonElevated("wordpad", string.Format("\"{0}\"", fileName), "");
