@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -71,6 +72,21 @@ namespace Torleren.EnvironmentManager.Tests
                 string log = Path.Combine(root, "scada", "logs", "syslog.dat");
                 Assert.Contains(List(form).Items.Cast<string>(), item => item.StartsWith(log + " - "));
                 Assert.DoesNotContain(List(form).Items.Cast<string>(), item => item.StartsWith(ini));
+            }
+        }
+
+        [Fact]
+        public void ClickingTheListAfterALogFileIsGoneTotalsTheOthers()
+        {
+            using (FrmLogFileCollection form = new FrmLogFileCollection(product))
+            {
+                form.Show();
+                // A log file rotated away while the dialog is open.
+                File.Delete(Path.Combine(root, "scada", "logs", "syslog.dat"));
+                typeof(FrmLogFileCollection).GetMethod("itemListBox_MouseUp", Private).Invoke(form, new object[] { List(form), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+
+                long total = ((List<string>)typeof(FrmLogFileCollection).GetField("logFileList", Private).GetValue(form)).Where(File.Exists).Sum(file => new FileInfo(file).Length);
+                Assert.Equal("Total uncompressed size: " + CodeUtilities.MakeFriendlySize(total), form.Controls.Find("lblInformation", true)[0].Text);
             }
         }
     }

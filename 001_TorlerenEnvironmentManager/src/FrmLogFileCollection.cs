@@ -217,7 +217,9 @@ namespace Torleren.EnvironmentManager
             foreach (int iIndex in itemListBox.CheckedIndices)
             {
                 FileInfo fi = new FileInfo(logFileList[iIndex]);
-                totalBytes += fi.Length;
+                // A file deleted since the listing adds nothing, as CollectLogFiles skips it.
+                if (fi.Exists)
+                    totalBytes += fi.Length;
             }
 
             if (totalBytes > 0)
