@@ -65,8 +65,8 @@ namespace Torleren.EnvironmentManager
                     dlg.ShowDialog();
                 }
 
-                // An empty error message is taken as success; ExportCommonFiles fills it only when
-                // the export throws.
+                // An empty error message is taken as success; ExportCommonFiles clears it and fills
+                // it only when the export throws or is cancelled.
                 if (exportErrorMsg.Length == 0)
                 {
                     OperationCompleted = true;
@@ -113,12 +113,12 @@ namespace Torleren.EnvironmentManager
                 }
                 else
                 {
-                    // Versions are compared as plain strings, not numerically.
-                    if (productVersion.CompareTo(versionMin) < 0)
+                    // Versions are compared numerically, part by part.
+                    if (new Version(productVersion).CompareTo(new Version(versionMin)) < 0)
                     {
                         versionMin = productVersion;
                     }
-                    if (productVersion.CompareTo(versionMax) > 0)
+                    if (new Version(productVersion).CompareTo(new Version(versionMax)) > 0)
                     {
                         versionMax = productVersion;
                     }
@@ -153,6 +153,7 @@ namespace Torleren.EnvironmentManager
             string[] paths = new string[numItems];
 
             ECFArchive ecfArchive = new ECFArchive(thread);
+            exportErrorMsg = "";
 
             int itemIndex = 0;
             foreach (int index in itemListBox.CheckedIndices)
@@ -163,7 +164,11 @@ namespace Torleren.EnvironmentManager
 
             try
             {
-                ecfArchive.Export(exportFilePath, paths, lowestVersion, highestVersion);
+                // Export returns false when cancelled, after deleting the partial archive.
+                if (!ecfArchive.Export(exportFilePath, paths, lowestVersion, highestVersion))
+                {
+                    exportErrorMsg = "The export was cancelled.";
+                }
             }
             catch (Exception ex)
             {

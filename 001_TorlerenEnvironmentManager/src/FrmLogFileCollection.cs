@@ -20,8 +20,8 @@ namespace Torleren.EnvironmentManager
     public partial class FrmLogFileCollection : FrmListOperation
     {
         /// <summary>
-        /// Stays empty unless CollectLogFiles catches an exception; btnOperation_Click reads it to
-        /// choose between the success and failure messages.
+        /// Cleared by each CollectLogFiles and set only when it catches an exception;
+        /// btnOperation_Click reads it to choose between the success and failure messages.
         /// </summary>
         private string collectionErrorMsg = "";
         private string archiveFilePath = "";
@@ -84,7 +84,8 @@ namespace Torleren.EnvironmentManager
         protected override void EnumerateListItems()
         {
             // Add the product.ini
-            logFileList.Add(product.INIPath);
+            if (File.Exists(product.INIPath))
+                logFileList.Add(product.INIPath);
 
             // SearchFolder skips folders that do not exist, so products without these folders add
             // nothing here.
@@ -130,8 +131,8 @@ namespace Torleren.EnvironmentManager
             foreach (string logFilePath in logFileList)
             {
                 // FileInfo.Length throws when the file does not exist, so every path added above
-                // must exist at enumeration time. SearchFolder and the File.Exists check guarantee
-                // this for everything except product.INIPath.
+                // must exist at enumeration time. SearchFolder and the File.Exists checks guarantee
+                // this.
                 FileInfo fi = new FileInfo( logFilePath );
                 itemListBox.Items.Add(string.Format("{0} - ({1})", logFilePath, CodeUtilities.MakeFriendlySize(fi.Length)), true);
                 totalBytes += fi.Length;
@@ -216,7 +217,9 @@ namespace Torleren.EnvironmentManager
             foreach (int iIndex in itemListBox.CheckedIndices)
             {
                 FileInfo fi = new FileInfo(logFileList[iIndex]);
-                totalBytes += fi.Length;
+                // A file deleted since the listing adds nothing, as CollectLogFiles skips it.
+                if (fi.Exists)
+                    totalBytes += fi.Length;
             }
 
             if (totalBytes > 0)
@@ -241,6 +244,7 @@ namespace Torleren.EnvironmentManager
             BackgroundWorkerEx worker = (BackgroundWorkerEx)args[0];
 
             DiskArchive archive = new DiskArchive(worker, true);
+            collectionErrorMsg = "";
 
             try
             {

@@ -16,6 +16,11 @@ namespace Torleren.EnvironmentManager
         #region Fields (8) 
 
         private bool scanning;
+        /// <summary>
+        /// Set by Stop and cleared by the scan thread as it ends; until then Scan, Save and Cancel
+        /// wait, because the thread still uses the found products and the form.
+        /// </summary>
+        private bool stopping;
         private bool autoScan;
         private int totalDirectories;
         private BackgroundWorkerEx worker;
@@ -133,8 +138,9 @@ namespace Torleren.EnvironmentManager
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // While a scan is running, Cancel acts as Stop and leaves the form open.
-            if (!scanning)
+            // While a scan is running, Cancel acts as Stop and leaves the form open; while it is
+            // stopping, Scan is disabled and Cancel does nothing.
+            if (!scanning && !stopping)
             {
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
@@ -177,7 +183,7 @@ namespace Torleren.EnvironmentManager
                 enab = Directory.Exists(txtSpecificFolder.Text);
             else
                 enab = true;
-            btnScan.Enabled = enab;
+            btnScan.Enabled = enab && !stopping;
             if (scanning)
             {
                 // Save stays disabled while scanning, because foundProducts is still being filled
@@ -188,7 +194,7 @@ namespace Torleren.EnvironmentManager
             else
             {
                 btnScan.Text = Program.GetLocalisedString("Scan");
-                btnSave.Enabled = resultsList.Items.Count > 0;
+                btnSave.Enabled = resultsList.Items.Count > 0 && !stopping;
                 if (btnSave.Enabled && focusChangeAllowed)
                     btnSave.Focus();
             }
@@ -209,6 +215,7 @@ namespace Torleren.EnvironmentManager
             if (scanning)
             {
                 scanning = false;
+                stopping = true;
                 UpdateScanBtn();
             }
             else
@@ -268,10 +275,13 @@ namespace Torleren.EnvironmentManager
                                     if (Directory.Exists(binPath))
                                         searchFolders.Add(binPath);
                                 }
+                                versionKey.Close();
                             }
                         }
+                        productKey.Close();
                     }
                 }
+                key.Close();
             }
         }
 
@@ -282,10 +292,14 @@ namespace Torleren.EnvironmentManager
             {
                 // The folder text is never empty here, because Scan stays disabled unless
                 // Directory.Exists accepts the text. Appending the separator changes the text box,
-                // which raises TextChanged and refreshes the Scan button.
-                if (txtSpecificFolder.Text[txtSpecificFolder.Text.Length - 1] != Path.DirectorySeparatorChar)
-                    txtSpecificFolder.Text += Path.DirectorySeparatorChar;
-                searchFolders.Add(txtSpecificFolder.Text);
+                // which raises TextChanged and refreshes the Scan button, so it is done on the UI
+                // thread.
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    if (txtSpecificFolder.Text[txtSpecificFolder.Text.Length - 1] != Path.DirectorySeparatorChar)
+                        txtSpecificFolder.Text += Path.DirectorySeparatorChar;
+                    searchFolders.Add(txtSpecificFolder.Text);
+                }));
             }
             else if (radioLocalHDDs.Checked)
             {
@@ -349,8 +363,16 @@ namespace Torleren.EnvironmentManager
                     {
                         if (worker.CancellationPending == true)
                             return;
-                        string[] allDirs = Directory.GetDirectories(folder, "*", SearchOption.AllDirectories);
-                        totalDirectories += allDirs.Length;
+                        try
+                        {
+                            string[] allDirs = Directory.GetDirectories(folder, "*", SearchOption.AllDirectories);
+                            totalDirectories += allDirs.Length;
+                        }
+                        catch
+                        {
+                            // A subfolder that cannot be read leaves this folder out of the count;
+                            // DirSearch skips only that subfolder.
+                        }
                     }
                 }
                 worker.SetProgressStyle(ProgressBarStyle.Continuous);
@@ -378,10 +400,12 @@ namespace Torleren.EnvironmentManager
             }
             finally
             {
-                // Resetting scanning here lets UpdateScanBtn show "Scan" again and re-enable Save.
+                // Resetting scanning and stopping here lets UpdateScanBtn show "Scan" again and
+                // re-enable Scan and Save.
                 // Outside auto mode, UpdateScanBtn touches controls, so it is marshalled through
                 // Invoke.
                 scanning = false;
+                stopping = false;
                 System.Diagnostics.Debug.WriteLine(String.Format("FrmScanner: in Finally {0}", ProductManager.Instance.Products.Count));
                 if (autoScan == false )
                 {
