@@ -505,9 +505,9 @@ namespace Torleren.EnvironmentManager
             alarmCountNode.Nodes.Add(new TreeNode(string.Format("Analog Alarms:               {0}", summary.Alarm.AnalogAlarmCount), 22, 22)); // alarm.png
             alarmCountNode.Nodes.Add(new TreeNode(string.Format("Advanced Alarms:             {0}", summary.Alarm.AdvAlarmCount), 22, 22)); // alarm.png
             alarmCountNode.Nodes.Add(new TreeNode(string.Format("Multi-Digital Alarms:        {0}", summary.Alarm.MultiDigAlarmCount), 22, 22)); // alarm.png
-            // Major and minor are tested separately. 7.20 shows this line, while 7.30, 6.40 and
-            // 8.10 all hide it.
-            if (product.MajorVersion <= 7 && product.MinorVersion < 30)
+            // Shown below 7.30, as argana.dbf is read only there: 7.20 and 6.40 show this line,
+            // while 7.30 and 8.10 hide it.
+            if (product.ShortVersionDouble < 7.3)
             {
                 alarmCountNode.Nodes.Add(new TreeNode(string.Format("Argyle Analog Alarms:        {0}", summary.Alarm.ArgyleAnaAlarmCount), 22, 22)); // alarm.png
             }

@@ -1117,6 +1117,7 @@ namespace Torleren.EnvironmentManager
                         {
                             e.Result = ex.ToString();
                         }
+                        worker.PopMessage();
                     }
                 }
 
