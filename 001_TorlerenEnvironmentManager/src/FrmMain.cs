@@ -607,9 +607,9 @@ namespace Torleren.EnvironmentManager
         /// <summary>
         /// FileSystemWatcher raises this on a thread-pool thread, so the reload is passed to the UI
         /// thread with BeginInvoke. Raising is switched off on the watcher that fired, so a burst
-        /// of change events does not queue one reload each. OnMasterDBFChanged_ReadCompleted
-        /// switches every watcher that fired back on, also those whose reload found another read
-        /// running; Read_Completed calls it for that read.
+        /// of change events does not queue one reload each. Read_Completed calls
+        /// OnMasterDBFChanged_ReadCompleted at the end of every read, which switches every watcher
+        /// that fired back on, also those whose reload found another read running.
         /// </summary>
         private void OnMasterDBFChanged(object source, FileSystemEventArgs e)
         {
@@ -620,10 +620,8 @@ namespace Torleren.EnvironmentManager
                 watcherSources.Add(watcherSource);
             }
 
-            RunWorkerCompletedEventHandler callback = OnMasterDBFChanged_ReadCompleted;
-
             // Data store was changed outside of the application, reload data
-            BeginInvoke(new ReadProductDataCallBackDelegate(ReadProductData), new object[] { callback });
+            BeginInvoke(new ReadProductDataCallBackDelegate(ReadProductData), new object[] { null });
         }
 
         private void OnMasterDBFChanged_ReadCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -831,9 +829,8 @@ namespace Torleren.EnvironmentManager
         /// A project that lists itself, or a project that includes it, gets only an error node. The
         /// check covers the whole list before any child is added, and it ignores case. Each
         /// included project's subtree is built before it is cloned. TreeNode.Clone copies the
-        /// whole subtree, and the clone is needed
-        /// because one TreeNode cannot sit under several parents. A name with no matching project
-        /// adds an error node with image 4.
+        /// whole subtree, and the clone is needed because one TreeNode cannot sit under several
+        /// parents. A name with no matching project adds an error node with image 4.
         /// </summary>
         private void AddIncludedProjects(ScadaProduct product, ref ScadaProject project)
         {
