@@ -6,7 +6,7 @@
 #   EM_STANDIN=/tmp/x . stubs/env.sh
 _em_stubs=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 export EM_STANDIN=${EM_STANDIN:-$HOME/.em-standin}
-_em_store=$(dirname "$_em_stubs")/001_TorlerenEnvironmentManager/bin/Debug/net48/StoredProgramFiles
+_em_store=$(dirname "$_em_stubs")/Torleren.EnvironmentManager/bin/Debug/net48/StoredProgramFiles
 if [ ! -f "$EM_STANDIN/v730/config/torleren.ini" ] || [ ! -d "$_em_store" ]; then
     "$_em_stubs/standin/layout" "$EM_STANDIN" "$_em_store" || return 1
 fi
