@@ -456,7 +456,7 @@ HRESULT StgOpenStorage(const WCHAR *name, void *priority, unsigned mode, void *e
 
 /* The Graphics Builder's automation object, with its two interfaces, IGraphicsBuilder and
    IGraphicsBuilder2, each a table of its own. Both are dual: IUnknown's 3 methods, IDispatch's 4,
-   then the members in the order of IGraphicsBuilder.cs and Interop.GraphicsBuilder.2.cs. It holds
+   then the members in the order of IGraphicsBuilder.cs and IGraphicsBuilder2.cs. It holds
    the selected project and writes one line per call to the stand-in log. */
 typedef struct
 {
