@@ -1,12 +1,7 @@
 namespace GraphicsBuilder
 {
-    using System;
-    using System.Reflection.Emit;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.CustomMarshalers;
-    using System.Runtime.InteropServices.ComTypes;
-
 
     /// <summary>
     /// The interface is marked dual and dispatchable, so callers can reach it through both vtable

@@ -1,6 +1,5 @@
 namespace GraphicsBuilder
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 

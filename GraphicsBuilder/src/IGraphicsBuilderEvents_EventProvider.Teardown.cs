@@ -1,6 +1,5 @@
 namespace GraphicsBuilder
 {
-	using System;
 	using System.Runtime.InteropServices;
 
 	internal sealed partial class IGraphicsBuilderEvents_EventProvider

@@ -4,7 +4,6 @@ namespace GraphicsBuilder
 	using System.Runtime.InteropServices;
 	using System.Runtime.InteropServices.ComTypes;
 	using System.Collections;
-	using Microsoft.Win32;
 
 	internal sealed partial class IGraphicsBuilderEvents_EventProvider : IGraphicsBuilderEvents_Event, IDisposable
 	{
