@@ -23,10 +23,10 @@ namespace GraphicsBuilder
 		{
 			IConnectionPoint cp = null;
 			// Interface ID of the outgoing event interface requested from the container.
-			Guid iidConnectionPoint = new Guid(new Byte[]{246,27,215,97,65,126,124,68,138,119,155,150,107,67,160,210});
+			Guid iidConnectionPoint = typeof(IGraphicsBuilderEvents).GUID;
 			// A container without this connection point throws here, before any sink is created.
 			m_ConnectionPointContainer.FindConnectionPoint(ref iidConnectionPoint, out cp);
-			m_ConnectionPoint = (IConnectionPoint)cp;
+			m_ConnectionPoint = cp;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
