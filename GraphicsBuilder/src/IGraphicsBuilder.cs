@@ -302,7 +302,6 @@ namespace GraphicsBuilder
         [DispId(1610743893)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void DrawCicodeObject([In] short nXPos, [In] short nYPos);
-        // 1610743894..1610743923 should be reserved for the future.
         // Attributes
         [DispId(1610743894)]
         short AttributeLineWidth { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }

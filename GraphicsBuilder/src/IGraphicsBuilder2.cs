@@ -1231,7 +1231,7 @@ namespace GraphicsBuilder
         }
         
         /// <summary>
-        /// This is a get-only property. There is no setter, yet it still occupies two DispIds, so
+        /// This is a get-only property. There is no setter, so it takes a single slot and
         /// the next member is 1610744030.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1610744029)]
