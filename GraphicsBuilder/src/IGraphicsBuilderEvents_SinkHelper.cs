@@ -32,10 +32,10 @@ namespace GraphicsBuilder
         /// The four integers are passed through unchanged and in the same order; no range or
         /// meaning is checked here.
         /// </summary>
-        public void Selection(int a, int b, int c, int d)
+        public void Selection(int nXPos, int nYPos, int nXPosEnd, int nYPosEnd)
         {
             if (m_SelectionDelegate != null)
-                m_SelectionDelegate(a, b, c, d);
+                m_SelectionDelegate(nXPos, nYPos, nXPosEnd, nYPosEnd);
         }
 
         public void ProjectChange()
@@ -44,22 +44,22 @@ namespace GraphicsBuilder
                 m_ProjectChangeDelegate();
         }
 
-        public void BrokenLink(string a, string b, string c, short d)
+        public void BrokenLink(string bstrProject, string bstrLibrary, string bstrElement, short nLibraryObjectType)
         {
             if (m_BrokenLinkDelegate != null)
-                m_BrokenLinkDelegate(a, b, c, d);
+                m_BrokenLinkDelegate(bstrProject, bstrLibrary, bstrElement, nLibraryObjectType);
         }
 
-        public void PageSaved(string a, string b, bool c)
+        public void PageSaved(string bstrProject, string bstrPage, bool bLstPage)
         {
             if (m_PageSavedDelegate != null)
-                m_PageSavedDelegate(a, b, c);
+                m_PageSavedDelegate(bstrProject, bstrPage, bLstPage);
         }
 
-        public void PageUpdated(string a, string b, bool c)
+        public void PageUpdated(string bstrProject, string bstrPage, bool bLastPage)
         {
             if (m_PageUpdatedDelegate != null)
-                m_PageUpdatedDelegate(a, b, c);
+                m_PageUpdatedDelegate(bstrProject, bstrPage, bLastPage);
         }
 
         /// <summary>
