@@ -57,7 +57,7 @@ namespace GraphicsBuilder
 		/// Explicit teardown, called by Dispose: unadvises every sink still held and drops the
 		/// connection point.
 		/// </summary>
-		public void Finalize()
+		public void Teardown()
 		{
 			lock(this)
 			{

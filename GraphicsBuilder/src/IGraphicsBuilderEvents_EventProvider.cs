@@ -436,12 +436,11 @@ namespace GraphicsBuilder
 		}
 
 		/// <summary>
-		/// Finalization is suppressed after the explicit teardown so the collector does not repeat
-		/// it.
+		/// Finalization is suppressed after the explicit teardown.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			Teardown();
 			GC.SuppressFinalize(this);
 		}
 	}
