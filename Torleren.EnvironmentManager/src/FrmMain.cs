@@ -252,7 +252,7 @@ namespace Torleren.EnvironmentManager
                 AddOwnedForm(frmProgressBox);
 
                 // If the main form is hidden, then the progress box must be shown in the taskbar.
-                frmProgressBox.ShowInTaskbar = Visible ? false : true;
+                frmProgressBox.ShowInTaskbar = !Visible;
                 frmProgressBox.ShowDialog(this);
             }
         }
@@ -1937,13 +1937,10 @@ namespace Torleren.EnvironmentManager
         /// </summary>
         private TreeNode GetLastTreeNode(TreeNode treeNode)
         {
-            TreeNode checkNode = null;
-
             // Get the last child tree node
             if (treeNode.Nodes.Count > 0)
             {
-                checkNode = GetLastTreeNode(treeNode.Nodes[treeNode.Nodes.Count - 1]);
-                return checkNode;
+                return GetLastTreeNode(treeNode.Nodes[treeNode.Nodes.Count - 1]);
             }
             else
             {
@@ -2195,7 +2192,7 @@ namespace Torleren.EnvironmentManager
                     product.CommonFilesLiveFolder),
                     MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2);
 
-                bReadyToCapture = (result == DialogResult.Yes ? true : false);
+                bReadyToCapture = (result == DialogResult.Yes);
             }
 
             if (bReadyToCapture)
