@@ -965,7 +965,7 @@ namespace Torleren.EnvironmentManager
         /// </summary>
         private void versionTree_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            // if the node is the installationsContextMenu ignore.. else do the start config
+            // if the node is the installations root ignore.. else do the start config
             if (e.Node != versionTree.Nodes[0])
             {
                 // get the current product from the node we clicked on
@@ -1529,12 +1529,12 @@ namespace Torleren.EnvironmentManager
                         RunProject(product, project);
                     }
                     #endregion Run project
-                    #region Command Prompt
+                    #region Open folder
                     else if (e.ClickedItem.Name == "projectOpenFolderMenuItem")
                     {
                         CodeUtilities.ShowInExplorer(project.Directory);
                     }
-                    #endregion Command Prompt
+                    #endregion Open folder
                     #region Back up project(s)
                     else if (e.ClickedItem.Name == "projectMultiBackupMenuItem")
                     {
@@ -1749,7 +1749,7 @@ namespace Torleren.EnvironmentManager
             ScadaProduct product = (ScadaProduct)args[0];
             ScadaProject project = (ScadaProject)args[1];
             bool fastUpdate = (bool)args[2];
-            bool bUpdatePages = false;
+            bool bPagesUpdated = false;
             bool executeOnIncludedProjects = false;
 
             if (project.IncludedProjects.Count > 0)
@@ -1775,7 +1775,7 @@ namespace Torleren.EnvironmentManager
                     frmProgressBox.ShowDialog();
                 }
 
-                bUpdatePages = true;
+                bPagesUpdated = true;
             }
             catch (Exception ex)
             {
@@ -1783,7 +1783,7 @@ namespace Torleren.EnvironmentManager
             }
 
             // Return success flag
-            if (!bUpdatePages)
+            if (!bPagesUpdated)
             {
                 return TaskResult.TR_FAILED;
             }
