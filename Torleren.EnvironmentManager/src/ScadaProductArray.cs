@@ -205,28 +205,28 @@ namespace Torleren.EnvironmentManager
 			// valid while looping.
 			if (ProductManager.Instance.Products.Count <= 1) return;
 
-			List<ScadaProduct> list = new List<ScadaProduct>();
+			List<ScadaProduct> duplicates = new List<ScadaProduct>();
 
-			for (int a1 = 0; a1 < ProductManager.Instance.Products.Count-1; a1++ )
+			for (int i = 0; i < ProductManager.Instance.Products.Count-1; i++ )
 			{
-				for (int a2 = a1+1; a2 < ProductManager.Instance.Products.Count; a2++ )
+				for (int j = i+1; j < ProductManager.Instance.Products.Count; j++ )
 				{
-					if ((string.Compare( ProductManager.Instance.Products[a1].INIPath, ProductManager.Instance.Products[a2].INIPath, true ) == 0))
+					if ((string.Compare( ProductManager.Instance.Products[i].INIPath, ProductManager.Instance.Products[j].INIPath, true ) == 0))
 					{
 						if ( !Settings.Default.MinorVersionSupport 
-							|| string.Compare(ProductManager.Instance.Products[a1].Version, ProductManager.Instance.Products[a2].Version, true) == 0)
+							|| string.Compare(ProductManager.Instance.Products[i].Version, ProductManager.Instance.Products[j].Version, true) == 0)
 						{
 							// add to list to be delete, don't delete now_as it would crash the for loop
-							list.Add(ProductManager.Instance.Products[a1]);
+							duplicates.Add(ProductManager.Instance.Products[i]);
 							break;
 						}
 					}
 				}
 			}
 
-			foreach (ScadaProduct list1 in list)
+			foreach (ScadaProduct duplicate in duplicates)
 			{
-				ProductManager.Instance.Products.Remove(list1);
+				ProductManager.Instance.Products.Remove(duplicate);
 			}
 		}
 
@@ -234,18 +234,18 @@ namespace Torleren.EnvironmentManager
 		{
 			bool found = false;
 
-			foreach (ScadaProduct pt in ProductManager.Instance.Products)
+			foreach (ScadaProduct existing in ProductManager.Instance.Products)
 			{
-				if ((string.Compare(product.INIPath, pt.INIPath, true) == 0))
+				if ((string.Compare(product.INIPath, existing.INIPath, true) == 0))
 				{
 					if ( !Settings.Default.MinorVersionSupport 
-						|| string.Compare(product.Version, pt.Version, true) == 0)
+						|| string.Compare(product.Version, existing.Version, true) == 0)
 					{
-						Debug.WriteLine( string.Format("Remove: this.List.Remove {0} {1}", pt.Version, product.Version ));
+						Debug.WriteLine( string.Format("Remove: this.List.Remove {0} {1}", existing.Version, product.Version ));
 						// Only the first match is removed. The loop breaks at once, which is also
 						// required because removing during a foreach would invalidate the
 						// enumerator.
-						ProductManager.Instance.Products.Remove( pt );
+						ProductManager.Instance.Products.Remove( existing );
 						found = true;
 						break;
 					}
@@ -263,16 +263,16 @@ namespace Torleren.EnvironmentManager
 		{
 			bool found = false;
 
-			ScadaProduct ptFound = null;
-			foreach (ScadaProduct pt in ProductManager.Instance.Products)
+			ScadaProduct duplicate = null;
+			foreach (ScadaProduct existing in ProductManager.Instance.Products)
 			{
-				if ((string.Compare(product.INIPath, pt.INIPath, true) == 0))
+				if ((string.Compare(product.INIPath, existing.INIPath, true) == 0))
 				{
 					if ( !Settings.Default.MinorVersionSupport 
-						|| string.Compare(product.Version, pt.Version, true) == 0)
+						|| string.Compare(product.Version, existing.Version, true) == 0)
 					{
 						found = true;
-						ptFound = pt;
+						duplicate = existing;
 						break;
 					}
 				}
@@ -280,7 +280,7 @@ namespace Torleren.EnvironmentManager
 
 			if (found)
 			{
-				ProductManager.Instance.Products.Remove( ptFound );
+				ProductManager.Instance.Products.Remove( duplicate );
 			}
 
 			ProductManager.Instance.Products.Add( product );
