@@ -463,10 +463,10 @@ namespace Torleren.EnvironmentManager
             // Returns the text inside the last parentheses, e.g. "TorlerenSCADA 7.20
             // (7.20.1234.0)" gives "7.20.1234.0". Without a "(" and ")" pair in that order,
             // Substring throws.
-            int v1 = folderName.LastIndexOf('(') + 1;
-            int v2 = folderName.LastIndexOf(')') - v1;
+            int start = folderName.LastIndexOf('(') + 1;
+            int length = folderName.LastIndexOf(')') - start;
 
-            return folderName.Substring(v1, v2);
+            return folderName.Substring(start, length);
         }
 
         private void CommonInits(string iniPath)
@@ -1038,18 +1038,18 @@ namespace Torleren.EnvironmentManager
         public void MakeActive(object sender, DoWorkEventArgs e)
         {
             bool haveBinFiles = false;
-            object[] arration = ((object[])e.Argument);
-            BackgroundWorkerEx worker = (BackgroundWorkerEx)arration[0];
+            object[] args = (object[])e.Argument;
+            BackgroundWorkerEx worker = (BackgroundWorkerEx)args[0];
 
-            DirectoryInfo aCommonFilesStorageFileList = new DirectoryInfo(CommonFilesStorageFolder);
-            FileInfo[] aCommonFiles = aCommonFilesStorageFileList.GetFiles();
+            DirectoryInfo storageDir = new DirectoryInfo(CommonFilesStorageFolder);
+            FileInfo[] storedFiles = storageDir.GetFiles();
 
             // Progress total: every stored top-level file is counted twice (copy plus register),
             // once more when unregistering is on, then 2, 3 and 2 steps for the GBA, OPC and
             // BACnet registrations. Files in subfolders are also stepped but are not part of this
             // count.
-            int progressCount = aCommonFiles.Length * 2;
-            progressCount += ((Settings.Default.UnregisterDLLs == true) ? aCommonFiles.Length : 0);
+            int progressCount = storedFiles.Length * 2;
+            progressCount += ((Settings.Default.UnregisterDLLs == true) ? storedFiles.Length : 0);
             progressCount += ((Settings.Default.RegisterGBA == true) ? 2 : 0);
             progressCount += ((Settings.Default.RegisterOPC == true) ? 3 : 0);
             progressCount += ((Settings.Default.RegisterBacNet == true) ? 2 : 0);
@@ -1500,7 +1500,7 @@ namespace Torleren.EnvironmentManager
                         // ctversion.xml check.
                         rmasm = CodeUtilities.LoadAssemblyCopy(rmbinpath);
                         rmResources = new ResourceManager("Torleren.TorlerenSCADA.RuntimeManager.Resources.UIResources", rmasm);
-                        title = ((String)(rmResources.GetString("strTitleText")));
+                        title = rmResources.GetString("strTitleText");
                         if (title.Contains(" Runtime Manager"))
                         {
                             title = title.Replace(" Runtime Manager", "");
@@ -1718,8 +1718,8 @@ namespace Torleren.EnvironmentManager
             bool commonFlag, bool recursive)
         {
             bool copiedBinFiles = false;
-            DirectoryInfo sourceDirSrc = new DirectoryInfo(sourceFolder);
-            FileInfo[] files = sourceDirSrc.GetFiles();
+            DirectoryInfo sourceDir = new DirectoryInfo(sourceFolder);
+            FileInfo[] files = sourceDir.GetFiles();
 
             // If the destination folder does not exist then make it
             if (!Directory.Exists(destinationFolder))
@@ -1861,7 +1861,7 @@ namespace Torleren.EnvironmentManager
 
             if (recursive)
             {
-                DirectoryInfo[] subDirs = sourceDirSrc.GetDirectories();
+                DirectoryInfo[] subDirs = sourceDir.GetDirectories();
                 foreach (DirectoryInfo dirInfo in subDirs)
                 {
                     string sourceFolderLevel2 = Path.Combine(sourceFolder, dirInfo.Name);
