@@ -360,7 +360,7 @@ namespace Torleren.EnvironmentManager
     /// <summary>
     /// Get the product associated with a project.
     /// </summary>
-    /// <param name="projectName">Project object in question.</param>
+    /// <param name="project">Project object in question.</param>
     /// <returns>The Product associated with argument or null if not found.</returns>
     public ScadaProduct GetProductFromProject(ScadaProject project)
     {

@@ -309,9 +309,9 @@ namespace Torleren.EnvironmentManager
                 if (HasStoredCommonFiles && isVersionInstalled)
                 {
                     result = " +";
-                    // The global/local text comes only from storageFlags. Only ReReadINI's
-                    // HasBinFiles bit is set in the code shown here, so "global" appears only when
-                    // another caller sets FromGlobalStore.
+                    // The global/local text comes only from storageFlags: FromGlobalStore is set
+                    // by EnumerateStoreForMoreProducts for a product found in the global store,
+                    // and HasBinFiles by ReReadINI.
                     result += storageFlags.HasFlag(StoreageEnums.FromGlobalStore) ? "global" : "local";
                     result += storageFlags.HasFlag(StoreageEnums.HasBinFiles) ? " store" : " partialStore";
                 }
