@@ -183,7 +183,7 @@ namespace Torleren.EnvironmentManager
             OleDbCommand olecmd = new OleDbCommand(queryString, olecon);
             OleDbDataReader dr = olecmd.ExecuteReader();
 
-            DataColumn quietColumn;
+            DataColumn column;
 
             // Create DataTable and Schema
             DataTable table = new DataTable(tableName);
@@ -191,15 +191,15 @@ namespace Torleren.EnvironmentManager
 
             foreach (DataRow schemaRow in schema.Rows)
             {
-                quietColumn = table.Columns.Add();
-                quietColumn.ColumnName = (string)schemaRow["ColumnName"];
-                quietColumn.DataType = (Type)schemaRow["DataType"];
+                column = table.Columns.Add();
+                column.ColumnName = (string)schemaRow["ColumnName"];
+                column.DataType = (Type)schemaRow["DataType"];
 
-                if (quietColumn.DataType == typeof(string))
+                if (column.DataType == typeof(string))
                 {
                     // Keeps the dBase field width so Write can recreate Char(n) columns of the
                     // same size.
-                    quietColumn.MaxLength = (int)schemaRow["ColumnSize"];
+                    column.MaxLength = (int)schemaRow["ColumnSize"];
                 }
             }
 
@@ -270,16 +270,15 @@ namespace Torleren.EnvironmentManager
             string conString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"dBase IV\"", tableDirectory);
 
 			// build create table/insert statements, statements valid for dbase IV format
-			string statementOne = ("Create Table " + tableName + " ( "); 
-			string nextStatement = ("Insert Into " + tableName + " Values ( ");         
- 			string xStatement = string.Empty;
+			string createStatement = ("Create Table " + tableName + " ( "); 
+			string insertStart = ("Insert Into " + tableName + " Values ( ");         
+ 			string insertStatement = string.Empty;
 		  
-            OleDbCommand cOleDbCommand = new OleDbCommand();
             OleDbConnection cOleDbConnection = new OleDbConnection(conString);
 
             for (Int32 cntCols = 0; cntCols < dataTable.Columns.Count; cntCols++)
             {
-                statementOne = statementOne + "[" + dataTable.Columns[cntCols].ColumnName.ToString() + "]";
+                createStatement = createStatement + "[" + dataTable.Columns[cntCols].ColumnName + "]";
 
                 // Non-text columns read by Read have no MaxLength (-1); they take the width of
                 // their longest value as text.
@@ -295,11 +294,11 @@ namespace Torleren.EnvironmentManager
     
                 if (cntCols == (dataTable.Columns.Count - 1))
                 {
-                    statementOne = statementOne + (" Char(" + width + ") )");
+                    createStatement = createStatement + (" Char(" + width + ") )");
                 }
                 else
                 {
-                    statementOne = statementOne + (" Char(" + width + "), ");
+                    createStatement = createStatement + (" Char(" + width + "), ");
                 }
             }
             
@@ -310,7 +309,7 @@ namespace Torleren.EnvironmentManager
                 // Open connection to DB
                 cOleDbConnection.Open();
 
-                OleDbDataAdapter cOleDbDataAdapter = new OleDbDataAdapter(statementOne, cOleDbConnection);
+                OleDbDataAdapter cOleDbDataAdapter = new OleDbDataAdapter(createStatement, cOleDbConnection);
                 cOleDbDataAdapter.Fill(cDataSet);
 
                 DataTable cTable1 = new DataTable();
@@ -318,7 +317,7 @@ namespace Torleren.EnvironmentManager
 
                 for (Int32 cntRows = 0; cntRows < dataTable.Rows.Count; cntRows++)
                 {
-                    xStatement = nextStatement;
+                    insertStatement = insertStart;
                     OleDbCommand insertCommand = new OleDbCommand();
 
                     DataRow cDataRow1 = cDataSet.Tables[0].NewRow();
@@ -334,17 +333,17 @@ namespace Torleren.EnvironmentManager
 
                         if (cntCol == (dataTable.Columns.Count - 1))
                         {
-                            xStatement = xStatement + "? ) ;";
+                            insertStatement = insertStatement + "? ) ;";
                         }
                         else
                         {
-                            xStatement = xStatement + "? , ";
+                            insertStatement = insertStatement + "? , ";
                         }
                         // Jet OLE DB binds "?" placeholders by position, so the parameter names do
                         // not matter. Only the order of adding them does.
                         insertCommand.Parameters.AddWithValue("@p" + cntCol, dataTable.Rows[cntRows][cntCol].ToString());
                     }
-                    insertCommand.CommandText = xStatement;
+                    insertCommand.CommandText = insertStatement;
                     insertCommand.Connection = cOleDbConnection;
                     cOleDbDataAdapter = new OleDbDataAdapter(insertCommand);
                     cOleDbDataAdapter.Fill(cDataSet);
