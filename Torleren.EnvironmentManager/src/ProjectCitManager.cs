@@ -20,7 +20,7 @@ namespace Torleren.EnvironmentManager
         private int res;
         private bool showTitle;
         private int background;
-        private IStorage project;
+        private IStorage rootStorage;
         private System.Runtime.InteropServices.ComTypes.IStream nameStream;
         private System.Runtime.InteropServices.ComTypes.IStream compStateStream;
         private System.Runtime.InteropServices.ComTypes.IStream descStream;
@@ -304,24 +304,24 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
                                STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE,
                                System.IntPtr.Zero,
                                0,
-                               out this.project);
+                               out this.rootStorage);
                 // Open content streams
-                this.project.OpenStream("Name", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.nameStream);
+                this.rootStorage.OpenStream("Name", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.nameStream);
                 // Stream names must match the element names stored in the file exactly; a changed
                 // spelling opens nothing for that field.
-                this.project.OpenStream("CompState", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.compStateStream);
-                this.project.OpenStream("Desc", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.descStream);
-                this.project.OpenStream("MajorRev", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.majorRevStream);
-                this.project.OpenStream("MinorRev", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.minorRevStream);
-                this.project.OpenStream("Date", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.dateStream);
-                this.project.OpenStream("Time", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.timeStream);
-                this.project.OpenStream("Version", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.versionStream);
-                this.project.OpenStream("Style", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.styleStream);
-                this.project.OpenStream("Res", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.resStream);
-                this.project.OpenStream("ShowTitle", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.showTitleStream);
-                this.project.OpenStream("Background", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.backgroundStream);
-                this.project.OpenStream("Privilege", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.privilegeStream);
-                this.project.OpenStream("ProjectOID", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.projectOIDStream);
+                this.rootStorage.OpenStream("CompState", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.compStateStream);
+                this.rootStorage.OpenStream("Desc", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.descStream);
+                this.rootStorage.OpenStream("MajorRev", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.majorRevStream);
+                this.rootStorage.OpenStream("MinorRev", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.minorRevStream);
+                this.rootStorage.OpenStream("Date", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.dateStream);
+                this.rootStorage.OpenStream("Time", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.timeStream);
+                this.rootStorage.OpenStream("Version", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.versionStream);
+                this.rootStorage.OpenStream("Style", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.styleStream);
+                this.rootStorage.OpenStream("Res", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.resStream);
+                this.rootStorage.OpenStream("ShowTitle", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.showTitleStream);
+                this.rootStorage.OpenStream("Background", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.backgroundStream);
+                this.rootStorage.OpenStream("Privilege", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.privilegeStream);
+                this.rootStorage.OpenStream("ProjectOID", System.IntPtr.Zero, STGM.STGM_READWRITE | STGM.STGM_SHARE_EXCLUSIVE, 0, out this.projectOIDStream);
             }
             catch (System.Exception e)
             {
@@ -387,7 +387,7 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 
                 this.showTitleStream.Read(data, data.Length, len);
                 // Any nonzero Int32 counts as true.
-                this.showTitle = (BitConverter.ToInt32(data, 0) == 0) ? false : true;
+                this.showTitle = BitConverter.ToInt32(data, 0) != 0;
 
                 this.backgroundStream.Read(data, data.Length, len);
                 this.background = BitConverter.ToInt32(data, 0);
@@ -417,89 +417,89 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 
         /// <summary>
         /// Writes every cached field back to the start of its stream in the same order as
-        /// ReadFields. The read and written locals only receive the byte counts and seek positions
-        /// reported by the calls; written is a long, as Seek reports a 64-bit position.
+        /// ReadFields. The written and position locals only receive the byte counts and seek
+        /// positions reported by the calls; position is a long, as Seek reports a 64-bit position.
         /// </summary>
         public unsafe void WriteFields()
         {
             byte[] data = new byte[1000];
-            int read = 0;
-            long written = 0;
-            IntPtr readPtr = new IntPtr(&read);
-            IntPtr writePtr = new IntPtr(&written);
-            UTF8Encoding decoder = new UTF8Encoding();
+            int written = 0;
+            long position = 0;
+            IntPtr writtenPtr = new IntPtr(&written);
+            IntPtr positionPtr = new IntPtr(&position);
+            UTF8Encoding encoding = new UTF8Encoding();
 
             try
             {
                 // Strings are stored as UTF-8 bytes without a length prefix or terminator, so the
                 // stream length itself marks where the text ends.
-                data = decoder.GetBytes(this.Name.ToCharArray());
+                data = encoding.GetBytes(this.Name.ToCharArray());
                 // Seeks to offset 0 from the start of the stream before writing, and cuts the
                 // stream to the new length, so a shorter name keeps no old bytes past its end.
-                this.nameStream.Seek(0, 0, writePtr);
-                this.nameStream.Write(data, data.Length, readPtr);
+                this.nameStream.Seek(0, 0, positionPtr);
+                this.nameStream.Write(data, data.Length, writtenPtr);
                 this.nameStream.SetSize(data.Length);
 
-                data = decoder.GetBytes(this.CompilationState.ToCharArray());
-                this.compStateStream.Seek(0, 0, writePtr);
-                this.compStateStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.CompilationState.ToCharArray());
+                this.compStateStream.Seek(0, 0, positionPtr);
+                this.compStateStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.Description.ToCharArray());
-                this.descStream.Seek(0, 0, writePtr);
-                this.descStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Description.ToCharArray());
+                this.descStream.Seek(0, 0, positionPtr);
+                this.descStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.MajorRevision.ToCharArray());
-                this.majorRevStream.Seek(0, 0, writePtr);
-                this.majorRevStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.MajorRevision.ToCharArray());
+                this.majorRevStream.Seek(0, 0, positionPtr);
+                this.majorRevStream.Write(data, data.Length, writtenPtr);
                 
-                data = decoder.GetBytes(this.MinorRevision.ToCharArray());
-                this.minorRevStream.Seek(0, 0, writePtr);
-                this.minorRevStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.MinorRevision.ToCharArray());
+                this.minorRevStream.Seek(0, 0, positionPtr);
+                this.minorRevStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.Date.ToCharArray());
-                this.dateStream.Seek(0, 0, writePtr);
-                this.dateStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Date.ToCharArray());
+                this.dateStream.Seek(0, 0, positionPtr);
+                this.dateStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.Time.ToCharArray());
-                this.timeStream.Seek(0, 0, writePtr);
-                this.timeStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Time.ToCharArray());
+                this.timeStream.Seek(0, 0, positionPtr);
+                this.timeStream.Write(data, data.Length, writtenPtr);
 
 
-                data = decoder.GetBytes(this.Version.ToCharArray());
-                this.versionStream.Seek(0, 0, writePtr);
-                this.versionStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Version.ToCharArray());
+                this.versionStream.Seek(0, 0, positionPtr);
+                this.versionStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.Style.ToCharArray());
-                this.styleStream.Seek(0, 0, writePtr);
-                this.styleStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Style.ToCharArray());
+                this.styleStream.Seek(0, 0, positionPtr);
+                this.styleStream.Write(data, data.Length, writtenPtr);
 
                 // Numbers go back as four little-endian bytes, matching what ReadFields expects.
                 data = BitConverter.GetBytes(this.Resolution);
-                this.resStream.Seek(0, 0, writePtr);
-                this.resStream.Write(data, data.Length, readPtr);
+                this.resStream.Seek(0, 0, positionPtr);
+                this.resStream.Write(data, data.Length, writtenPtr);
 
                 // BitConverter.GetBytes(bool) produces a single byte, while ReadFields reads four
                 // bytes for this field. The other three bytes on disk are whatever was already
                 // stored there.
                 data = BitConverter.GetBytes(this.ShowTitle);
-                this.showTitleStream.Seek(0, 0, writePtr);
-                this.showTitleStream.Write(data, data.Length, readPtr);
+                this.showTitleStream.Seek(0, 0, positionPtr);
+                this.showTitleStream.Write(data, data.Length, writtenPtr);
 
                 data = BitConverter.GetBytes(this.Background);
-                this.backgroundStream.Seek(0, 0, writePtr);
-                this.backgroundStream.Write(data, data.Length, readPtr);
+                this.backgroundStream.Seek(0, 0, positionPtr);
+                this.backgroundStream.Write(data, data.Length, writtenPtr);
 
-                data = decoder.GetBytes(this.Privilege.ToCharArray());
-                this.privilegeStream.Seek(0, 0, writePtr);
-                this.privilegeStream.Write(data, data.Length, readPtr);
+                data = encoding.GetBytes(this.Privilege.ToCharArray());
+                this.privilegeStream.Seek(0, 0, positionPtr);
+                this.privilegeStream.Write(data, data.Length, writtenPtr);
 
                 // The project ID is written only when its stream was opened, which mirrors the
                 // null check in ReadFields.
                 if (this.projectOIDStream != null)
                 {
-                    data = decoder.GetBytes(this.ProjectID.ToCharArray());
-                    this.projectOIDStream.Seek(0, 0, writePtr);
-                    this.projectOIDStream.Write(data, data.Length, readPtr);
+                    data = encoding.GetBytes(this.ProjectID.ToCharArray());
+                    this.projectOIDStream.Seek(0, 0, positionPtr);
+                    this.projectOIDStream.Write(data, data.Length, writtenPtr);
                 }
             }
             catch (ThreadAbortException)
@@ -519,7 +519,7 @@ InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
         {
             foreach (object opened in new object[] { nameStream, compStateStream, descStream, majorRevStream, minorRevStream,
                                                      dateStream, timeStream, versionStream, styleStream, resStream, showTitleStream,
-                                                     backgroundStream, privilegeStream, projectOIDStream, project })
+                                                     backgroundStream, privilegeStream, projectOIDStream, rootStorage })
             {
                 if (opened != null)
                     Marshal.ReleaseComObject(opened);
