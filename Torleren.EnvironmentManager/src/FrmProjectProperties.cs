@@ -358,12 +358,12 @@ namespace Torleren.EnvironmentManager
                         // TCP" and "MODBUS - Serial".
                         if (ioDevice.DriverDescription.Length > 0)
                         {
-                            string protosAndStuff = string.Format("{0} - {1}", ioDevice.Protocol, ioDevice.DriverDescription);
+                            string protocolAndDriver = string.Format("{0} - {1}", ioDevice.Protocol, ioDevice.DriverDescription);
                             // List.Contains compares strings exactly, so entries that differ only
                             // in case are listed separately.
-                            if (!protocolAndDriverList.Contains(protosAndStuff))
+                            if (!protocolAndDriverList.Contains(protocolAndDriver))
                             {
-                                protocolAndDriverList.Add(protosAndStuff);   
+                                protocolAndDriverList.Add(protocolAndDriver);   
                             }
                         }
                         else
@@ -419,12 +419,12 @@ namespace Torleren.EnvironmentManager
             ioSummary.Nodes.Add(ioServerNode);
 
 
-            TreeNode protosAndDrivers = new TreeNode(string.Format("Protocols & Drivers: {0}", protocolAndDriverList.Count), 2, 2); // drivers.png
+            TreeNode protocolsAndDriversNode = new TreeNode(string.Format("Protocols & Drivers: {0}", protocolAndDriverList.Count), 2, 2); // drivers.png
             foreach(string s in protocolAndDriverList)
             {
-                protosAndDrivers.Nodes.Add(new TreeNode(s, 23, 23)); // driver.png
+                protocolsAndDriversNode.Nodes.Add(new TreeNode(s, 23, 23)); // driver.png
             }
-            ioSummary.Nodes.Add(protosAndDrivers);
+            ioSummary.Nodes.Add(protocolsAndDriversNode);
 
             return ioSummary;
         }
@@ -454,7 +454,7 @@ namespace Torleren.EnvironmentManager
             // The average is kept in milliseconds below 1000 ms. Above that it is scaled to the
             // largest unit that keeps it at 1 or more. For example, 500 gives "500 milliseconds"
             // and 90000 gives "1.5 minute(s)".
-            string msg = "milliseconds";
+            string periodUnit = "milliseconds";
             double period = summary.Trend.AverageTrendPeriodMS;
 
             if (period >= 1000)
@@ -462,28 +462,28 @@ namespace Torleren.EnvironmentManager
                 if (period < 60000)
                 {
                     period = period / 1000;
-                    msg = "second(s)";
+                    periodUnit = "second(s)";
                 }
                 else if (period < 3600000)
                 {
                     period = period / 60000;
-                    msg = "minute(s)";
+                    periodUnit = "minute(s)";
                 }
                 else if (period < 86400000)
                 {
                     period = period / 3600000;
-                    msg = "hour(s)";
+                    periodUnit = "hour(s)";
                 }
                 else
                 {
                     period = period / 86400000;
-                    msg = "day(s)";
+                    periodUnit = "day(s)";
                 }
             }
 
             // The period uses default double formatting, so 100000 ms prints as 1.66666666666667
             // minute(s). The sample rates below are fixed at three decimals.
-            trendSummary.Nodes.Add(new TreeNode(string.Format("Average Trend Period: {0} {1}", period, msg), 25, 25));
+            trendSummary.Nodes.Add(new TreeNode(string.Format("Average Trend Period: {0} {1}", period, periodUnit), 25, 25));
             trendSummary.Nodes.Add(new TreeNode(string.Format("Minimum Samples Per Second: {0:F3}", summary.Trend.MinSamplesPerSecond), 25, 25));
             trendSummary.Nodes.Add(new TreeNode(string.Format("Maximum Samples Per Second: {0:F3}", summary.Trend.MaxSamplesPerSecond), 25, 25));
 
@@ -729,7 +729,7 @@ namespace Torleren.EnvironmentManager
         {
             if (e.Button == MouseButtons.Right)
             {
-                TreeView tv = (TreeView)sender as TreeView;
+                TreeView tv = (TreeView)sender;
                 // A right-click selects the node under the mouse so the highlight matches the node
                 // the menu acts on. Clicking empty space clears the selection.
                 tv.SelectedNode = tv.GetNodeAt(e.X, e.Y);
