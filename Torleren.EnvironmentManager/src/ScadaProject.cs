@@ -35,7 +35,7 @@ namespace Torleren.EnvironmentManager
 		/// Set while ConvertIO converts this project's included projects.
 		/// </summary>
 		private bool convertingIO;
-        private System.Collections.Generic.Dictionary<SummariseDelegate, string> summariseDelegatesDictionary;
+        private Dictionary<SummariseDelegate, string> summariseDelegatesDictionary;
 
 		private string sc_UnitsOriginal = "units-original-em.dbf";
 		private string directory = "";
