@@ -1,7 +1,4 @@
 using System;
-using System.Management;
-using System.Windows.Forms;
-using System.Security.Principal;
 
 namespace Torleren.EnvironmentManager
 {

@@ -1,18 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.Text;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using System.Security.Principal;
-using System.Security.AccessControl;
 using System.Diagnostics;
 using System.IO;
 using System.Globalization;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 using System.Reflection;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Net.NetworkInformation;
 using System.Net;
 

@@ -4,11 +4,9 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Globalization;
 using System.Windows.Forms;
-using Torleren.EnvironmentManager;
 
 namespace Torleren.EnvironmentManager
 {
