@@ -99,7 +99,7 @@ namespace Torleren.EnvironmentManager
       {
         // Stack has no way to edit the top in place, so the sequence is popped, updated and pushed
         // back.
-        Sequence topSequence = (Sequence)operationStack.Pop();
+        Sequence topSequence = operationStack.Pop();
         topSequence.StepsCompleted(numStepsJustCompleted);
         operationStack.Push(topSequence);
         ReportSequencedProgress();

@@ -384,7 +384,7 @@ namespace Torleren.EnvironmentManager
 		{
 			// True only when every bit of flagToCheckFor is set in flags. Checking for None always
 			// returns true, because 0 equals 0.
-			return ((int)flagToCheckFor == ((int)(flags & flagToCheckFor)));
+			return (flagToCheckFor == (flags & flagToCheckFor));
 		}
 		#endregion
 	}

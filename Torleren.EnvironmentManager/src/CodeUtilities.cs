@@ -580,28 +580,28 @@ namespace Torleren.EnvironmentManager
             {
                 // The thresholds are binary powers, so 1536 bytes gives "1.50 KB" and 1023 gives
                 // "1023 bytes". F2 formats with the current culture's decimal separator.
-                double dGb = ((double)totalBytes / dT);
-                sizeDesc = dGb.ToString("F2") + " TB";
+                double dTb = totalBytes / dT;
+                sizeDesc = dTb.ToString("F2") + " TB";
             }
 
             // Check Giga
             else if ( totalBytes >= dG )
             {
-                double dGb = ((double)totalBytes / dG);
+                double dGb = totalBytes / dG;
                 sizeDesc = dGb.ToString("F2")+" GB";
             }
 
             // Check Mega
             else if ( totalBytes >= dM )
             {
-                double dMb = ((double)totalBytes / dM);
+                double dMb = totalBytes / dM;
                 sizeDesc = dMb.ToString("F2")+" MB";
             }
 
             // Check Kilo
             else if ( totalBytes >= dK )
             {
-                double dKb = ((double)totalBytes / dK);
+                double dKb = totalBytes / dK;
                 sizeDesc = dKb.ToString("F2")+" KB";
             }
 
