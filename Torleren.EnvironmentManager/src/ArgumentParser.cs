@@ -17,23 +17,23 @@ namespace Torleren.EnvironmentManager
 
     public ArgumentParser()
     {
-      string moduleFilename = Environment.CommandLine + " ";
+      string commandLine = Environment.CommandLine + " ";
       string separator = " ";
-      if (moduleFilename.StartsWith("\""))
+      if (commandLine.StartsWith("\""))
       {
         // A quoted executable path ends at the next quote; an unquoted one ends at the first
         // space, the one added above when no arguments follow it.
         separator = "\"";
       }
 
-      int index = moduleFilename.IndexOf(separator, 1);
+      int index = commandLine.IndexOf(separator, 1);
       if (index <= 0)
       {
         throw new Exception("Failed to determine executable location in command line: " + Environment.CommandLine);
       }
 
       // The leading space lets every switch be found as " " + name, the first one included.
-      _commandLine = moduleFilename.Substring(index + 1).Trim().Insert(0, " "); //Ensure line begins with a space
+      _commandLine = commandLine.Substring(index + 1).Trim().Insert(0, " "); //Ensure line begins with a space
       _charsUsed = 0;
     }
 

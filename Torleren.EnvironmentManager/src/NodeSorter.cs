@@ -19,13 +19,13 @@ namespace Torleren.EnvironmentManager
             // The Products indexer is expected to return null for unknown names. Two products
             // compare by Version number part by part, so for example "10.0" sorts before "9.0";
             // a version that is not a number compares as a string.
-            ScadaProduct xx = ProductManager.Instance.Products[tx.Name];
-            ScadaProduct yy = ProductManager.Instance.Products[ty.Name];
+            ScadaProduct productX = ProductManager.Instance.Products[tx.Name];
+            ScadaProduct productY = ProductManager.Instance.Products[ty.Name];
             Version vx, vy;
 
             // If only one of the two nodes is a product, the pair falls back to comparing by text.
-            if ((xx != null) && (yy != null))
-                return (Version.TryParse(xx.Version, out vx) && Version.TryParse(yy.Version, out vy)) ? vy.CompareTo(vx) : string.Compare(yy.Version, xx.Version);
+            if ((productX != null) && (productY != null))
+                return (Version.TryParse(productX.Version, out vx) && Version.TryParse(productY.Version, out vy)) ? vy.CompareTo(vx) : string.Compare(productY.Version, productX.Version);
             else
                 return (string.Compare(tx.Text, ty.Text));
         }

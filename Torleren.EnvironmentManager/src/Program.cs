@@ -100,7 +100,7 @@ namespace Torleren.EnvironmentManager
             // backslash in a mutex name would be read as a namespace prefix. Copies installed at
             // different paths can therefore run at the same time.
             String uniqueName = Process.GetCurrentProcess().MainModule.FileName.Replace("\\", "_");
-            using (Mutex mtex = new Mutex(true, uniqueName, out instanceCountOne))
+            using (Mutex mutex = new Mutex(true, uniqueName, out instanceCountOne))
             {
                 // The value is true only when this call created the mutex, which makes this the
                 // first instance for this path.
@@ -122,7 +122,7 @@ namespace Torleren.EnvironmentManager
                     Application.Run(FrmMain.Instance);
                     // Keeps the mutex reachable until the message loop ends. Without it the mutex
                     // could be collected early, and a second instance would then start.
-                    GC.KeepAlive(mtex);
+                    GC.KeepAlive(mutex);
                 }
                 else
                 {
