@@ -5,7 +5,8 @@ namespace Torleren.EnvironmentManager
     /// succeeded.
     /// </summary>
     public class Task
-    {private TaskCompleteDelegate TaskCompleteCallBack;
+    {
+        private TaskCompleteDelegate TaskCompleteCallBack;
 
         public delegate TaskResult TaskDelegate(object[] args, TaskCompleteDelegate taskCompleteDelegate);
         public delegate void TaskCompleteDelegate(TaskResult result);

@@ -169,7 +169,7 @@ namespace Torleren.EnvironmentManager
                 {
                     // A form with a hidden owner gets its own taskbar button, so it can still be
                     // found.
-                    formToShow.ShowInTaskbar = lastForm.Visible ? false : true;
+                    formToShow.ShowInTaskbar = !lastForm.Visible;
                     lastForm.AddOwnedForm(formToShow);
                     formToShow.ShowDialog(lastForm);
                 }

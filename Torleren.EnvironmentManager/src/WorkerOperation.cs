@@ -44,9 +44,8 @@ namespace Torleren.EnvironmentManager
             worker.DoWork += doWork;
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Operation_Completed);
 
-            object[] Parameters = new object[] { this.worker };
             this.operationInProgress = true;
-            worker.RunWorkerAsync(Parameters);
+            worker.RunWorkerAsync(new object[] { this.worker });
         }
 
         /// <summary>
