@@ -51,7 +51,7 @@ namespace Torleren.EnvironmentManager
 				throw new ArgumentException("Output file already exists (" + outputCTZFilePath + ").");
 			}
 			// The zip has to be open before ArchiveComment can be set.
-			Start(outputCTZFilePath);	// we now need to start the zip file early to get the ArchiveComment below
+			Start(outputCTZFilePath);
 
 			// get comment from project.cit
 			ProjectCitManager projectCit = new ProjectCitManager(Path.Combine(project.Directory, "project.cit"));

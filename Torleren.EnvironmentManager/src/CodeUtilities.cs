@@ -60,7 +60,7 @@ namespace Torleren.EnvironmentManager
             {
                 string version = AssemblyVersion;
 
-                // Converts 1.3.2.4294 to 1.3.2.
+                // Converts 1.3.2.4294 to 1.3.
                 // The code below uses string manipulation to extract everything upto the second 'dot' in the field
                 int firstDot = version.IndexOf( '.' );
                 if (firstDot > 0)
@@ -232,7 +232,6 @@ namespace Torleren.EnvironmentManager
         public static bool ProcessIsRunning(string processName)
         {
             // GetProcesses always returns custom.exe when given "custom.exe", so need to remove that first.
-            // Previously, this point failed to stop Custom from being installed into the PT, as custom.exe runs in it.
             Process[] processes = Process.GetProcessesByName(System.IO.Path.GetFileNameWithoutExtension(processName));
             // GetProcessesByName expects the name without ".exe", which is why the extension is
             // stripped above. Any process with that name, in any session, counts as running.
