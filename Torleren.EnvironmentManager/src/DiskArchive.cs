@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip.Compression;
 
 namespace Torleren.EnvironmentManager
 {
@@ -100,7 +101,7 @@ namespace Torleren.EnvironmentManager
           zipOutputStream = new ZipOutputStream(diskFile);
 
           //* Compression level *//
-          zipOutputStream.SetLevel(1);
+          zipOutputStream.SetLevel(Deflater.BEST_SPEED);
 
           //* Return *//
           status = true;
