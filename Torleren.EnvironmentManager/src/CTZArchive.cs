@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Permissions;
 
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
@@ -52,7 +51,7 @@ namespace Torleren.EnvironmentManager
 				throw new ArgumentException("Output file already exists (" + outputCTZFilePath + ").");
 			}
 			// The zip has to be open before ArchiveComment can be set.
-			Start(outputCTZFilePath);	// we now need to start the zip file early to get the ArchiveComment below
+			Start(outputCTZFilePath);
 
 			// get comment from project.cit
 			ProjectCitManager projectCit = new ProjectCitManager(Path.Combine(project.Directory, "project.cit"));
@@ -385,7 +384,7 @@ namespace Torleren.EnvironmentManager
 		{
 			// True only when every bit of flagToCheckFor is set in flags. Checking for None always
 			// returns true, because 0 equals 0.
-			return ((int)flagToCheckFor == ((int)(flags & flagToCheckFor)));
+			return (flagToCheckFor == (flags & flagToCheckFor));
 		}
 		#endregion
 	}

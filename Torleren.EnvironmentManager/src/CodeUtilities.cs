@@ -1,18 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.Text;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using System.Security.Principal;
-using System.Security.AccessControl;
 using System.Diagnostics;
 using System.IO;
 using System.Globalization;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 using System.Reflection;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Net.NetworkInformation;
 using System.Net;
 
@@ -67,7 +60,7 @@ namespace Torleren.EnvironmentManager
             {
                 string version = AssemblyVersion;
 
-                // Converts 1.3.2.4294 to 1.3.2.
+                // Converts 1.3.2.4294 to 1.3.
                 // The code below uses string manipulation to extract everything upto the second 'dot' in the field
                 int firstDot = version.IndexOf( '.' );
                 if (firstDot > 0)
@@ -239,7 +232,6 @@ namespace Torleren.EnvironmentManager
         public static bool ProcessIsRunning(string processName)
         {
             // GetProcesses always returns custom.exe when given "custom.exe", so need to remove that first.
-            // Previously, this point failed to stop Custom from being installed into the PT, as custom.exe runs in it.
             Process[] processes = Process.GetProcessesByName(System.IO.Path.GetFileNameWithoutExtension(processName));
             // GetProcessesByName expects the name without ".exe", which is why the extension is
             // stripped above. Any process with that name, in any session, counts as running.
@@ -587,28 +579,28 @@ namespace Torleren.EnvironmentManager
             {
                 // The thresholds are binary powers, so 1536 bytes gives "1.50 KB" and 1023 gives
                 // "1023 bytes". F2 formats with the current culture's decimal separator.
-                double dGb = ((double)totalBytes / dT);
-                sizeDesc = dGb.ToString("F2") + " TB";
+                double dTb = totalBytes / dT;
+                sizeDesc = dTb.ToString("F2") + " TB";
             }
 
             // Check Giga
             else if ( totalBytes >= dG )
             {
-                double dGb = ((double)totalBytes / dG);
+                double dGb = totalBytes / dG;
                 sizeDesc = dGb.ToString("F2")+" GB";
             }
 
             // Check Mega
             else if ( totalBytes >= dM )
             {
-                double dMb = ((double)totalBytes / dM);
+                double dMb = totalBytes / dM;
                 sizeDesc = dMb.ToString("F2")+" MB";
             }
 
             // Check Kilo
             else if ( totalBytes >= dK )
             {
-                double dKb = ((double)totalBytes / dK);
+                double dKb = totalBytes / dK;
                 sizeDesc = dKb.ToString("F2")+" KB";
             }
 

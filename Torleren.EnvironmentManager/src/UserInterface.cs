@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace Torleren.EnvironmentManager
@@ -170,7 +169,7 @@ namespace Torleren.EnvironmentManager
                 {
                     // A form with a hidden owner gets its own taskbar button, so it can still be
                     // found.
-                    formToShow.ShowInTaskbar = lastForm.Visible ? false : true;
+                    formToShow.ShowInTaskbar = !lastForm.Visible;
                     lastForm.AddOwnedForm(formToShow);
                     formToShow.ShowDialog(lastForm);
                 }
