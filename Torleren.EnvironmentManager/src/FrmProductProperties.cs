@@ -326,8 +326,8 @@ namespace Torleren.EnvironmentManager
         private void btnMoveINIToBIN_Click(object sender, EventArgs e)
         {
             bool  finished = false;
-            bool runtimeShutDown = false;
-            bool configurationShutDown = false;
+            bool runtimeIgnored = false;
+            bool configurationIgnored = false;
             string origIniPath = product.INIPath;
             // Repeats until the user aborts or the move succeeds. Retry re-checks the running
             // processes on the next pass, and Ignore sets a flag so that check is not asked again.
@@ -340,7 +340,7 @@ namespace Torleren.EnvironmentManager
                 bool configurationActive = product.IsConfigurationActive();
                 this.Cursor = Cursors.Default;
 
-                if (runtimeActive && !runtimeShutDown)
+                if (runtimeActive && !runtimeIgnored)
                 {
                     DialogResult r = UserInterface.AskQuestion("Scada runtime is active",
                         "Please close the runtime environment to continue.\r\n(torleren32.exe, runtimemanager.exe).",
@@ -348,11 +348,11 @@ namespace Torleren.EnvironmentManager
                     if (r == DialogResult.Abort)
                         finished = true;
                     else if (r == DialogResult.Ignore)
-                        runtimeShutDown = true;
+                        runtimeIgnored = true;
                 }
                 // The configuration check is reached only once the runtime is inactive or its
                 // warning was ignored.
-                if (!runtimeActive || runtimeShutDown)
+                if (!runtimeActive || runtimeIgnored)
                 {
                     if (configurationActive)
                     {
@@ -362,13 +362,13 @@ namespace Torleren.EnvironmentManager
                         if (r == DialogResult.Abort)
                             finished = true;
                         else if (r == DialogResult.Ignore)
-                            configurationShutDown = true;
+                            configurationIgnored = true;
                     }
                 }
                 // if aborted for any reason, do not move file
-                if ((!runtimeActive || runtimeShutDown) && !finished)
+                if ((!runtimeActive || runtimeIgnored) && !finished)
                 {
-                    if (!configurationActive || configurationShutDown)
+                    if (!configurationActive || configurationIgnored)
                     {
                         string newIni = Path.Combine(product.BinPath, "torleren.ini");
 
@@ -431,17 +431,17 @@ namespace Torleren.EnvironmentManager
 
         private void btnCalculate_Click(object sender, EventArgs e)
         {
-            using (FrmProgressBox frmMoveBox = new FrmProgressBox(CalculateDiskConsumption,
+            using (FrmProgressBox frmProgress = new FrmProgressBox(CalculateDiskConsumption,
                 "Calculating disk consumption...", "Please wait...", 
                 ProgressBarStyle.Marquee, 1))
             {
                 // mark box as cancellable
-                frmMoveBox.Cancellable = true;
+                frmProgress.Cancellable = true;
 
-                frmMoveBox.ShowDialog();
+                frmProgress.ShowDialog();
                 // After a cancel, diskConsumption may hold a partial or earlier total, so it is
                 // not shown.
-                if (frmMoveBox.Cancelled)
+                if (frmProgress.Cancelled)
                 {
                     // display cancellation message instead of the size
                     txtDiskConsumption.Text = "Disk consumption calculation was cancelled.";
