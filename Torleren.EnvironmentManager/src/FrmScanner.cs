@@ -259,8 +259,8 @@ namespace Torleren.EnvironmentManager
                     RegistryKey productKey = key.OpenSubKey(productName);
                     if (productKey != null)
                     {
-                        string[] versionNumers = productKey.GetSubKeyNames();
-                        foreach (string versionNumber in versionNumers)
+                        string[] versionNumbers = productKey.GetSubKeyNames();
+                        foreach (string versionNumber in versionNumbers)
                         {
                             RegistryKey versionKey = productKey.OpenSubKey(versionNumber);
                             if (versionKey != null)
@@ -268,9 +268,9 @@ namespace Torleren.EnvironmentManager
                                 string iniPath = (string)versionKey.GetValue("DefaultINIPath", null);
                                 if (iniPath != null && File.Exists(iniPath))
                                 {
-                                    string ckpPath = CodeUtilities.GetINIString("CtEdit", "Config", "", iniPath);
-                                    if (Directory.Exists(ckpPath))
-                                        searchFolders.Add(ckpPath);
+                                    string configPath = CodeUtilities.GetINIString("CtEdit", "Config", "", iniPath);
+                                    if (Directory.Exists(configPath))
+                                        searchFolders.Add(configPath);
                                     string binPath = CodeUtilities.GetINIString("CtEdit", "Bin", "", iniPath);
                                     if (Directory.Exists(binPath))
                                         searchFolders.Add(binPath);
@@ -390,7 +390,7 @@ namespace Torleren.EnvironmentManager
                         break;
                     // Not recursive to top level directory because the recursion does a lot of folders that
                     // are unimportant i.e. the Windows system folders and just slows things down.
-                    ScanDir(folder, "*.ini", (folder.CompareTo(winDir) == 0 ? false : true));
+                    ScanDir(folder, "*.ini", folder.CompareTo(winDir) != 0);
                     if (worker != null && worker.CancellationPending)
                         return;
                 }
