@@ -66,12 +66,12 @@ namespace Torleren.EnvironmentManager
 			string[] entries = archive.EnumerateEntries(importFileName);
 			if (entries != null)
 			{
-				foreach (string i in entries)
+				foreach (string entry in entries)
 				{
 					// Archive entries are expected as "<set folder>/<path>". Only the first path
 					// segment names the set.
-					int n = i.IndexOf('/');
-					if (n < 0)
+					int slashIndex = entry.IndexOf('/');
+					if (slashIndex < 0)
 					{
 						// assume not an ECF archive
 						productDirList.Clear();
@@ -79,7 +79,7 @@ namespace Torleren.EnvironmentManager
 					}
 
 					// truncate to just first part of path
-					string name = i.Substring(0, n);
+					string name = entry.Substring(0, slashIndex);
                     
 					//
 					// Test that this name is worth adding to the list
@@ -158,7 +158,7 @@ namespace Torleren.EnvironmentManager
                 }
                 else
                 {
-                    UserInterface.ShowMessage(string.Format("Import common file sets"),
+                    UserInterface.ShowMessage("Import common file sets",
                         string.Format("No common file sets were found in this ECF file:\n\n{0}", importFileName),
                         MessageBoxIcon.Error);
                 }
