@@ -179,8 +179,8 @@ namespace Torleren.EnvironmentManager
         {
             if (Directory.Exists(folder))
             {
-                string[] dirList = Directory.GetFiles(folder, fileFilter);
-                foreach (string name in dirList)
+                string[] files = Directory.GetFiles(folder, fileFilter);
+                foreach (string name in files)
                 {
                     logFileList.Add(name);
                 }
