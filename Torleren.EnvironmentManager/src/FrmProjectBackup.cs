@@ -182,7 +182,7 @@ namespace Torleren.EnvironmentManager
             object[] args = (object[])e.Argument;
 
             BackgroundWorkerEx thread = (BackgroundWorkerEx)args[0];
-            CTZArchive sourceArchive = new CTZArchive(thread);
+            CTZArchive archive = new CTZArchive(thread);
 
             operationsCompleted = 0;
 
@@ -236,7 +236,7 @@ namespace Torleren.EnvironmentManager
                     {
                         // Only a true result counts toward the completed total shown when the run
                         // ends.
-                        if (sourceArchive.Backup(backupFilePath, project, GetOperationFlags()))
+                        if (archive.Backup(backupFilePath, project, GetOperationFlags()))
                         {
                             operationsCompleted++;
                         }
