@@ -617,10 +617,7 @@ namespace Torleren.EnvironmentManager
 
             if (!btnCancel.Visible)
             {
-                Size tSize = new Size(this.ClientSize.Width, this.ClientSize.Height);
-                tSize.Height = btnCancel.Top;
-
-                this.ClientSize = tSize;
+                this.ClientSize = new Size(this.ClientSize.Width, btnCancel.Top);
             }
 
             // The work starts on Load. Arguments must be set before showing and may be null,
