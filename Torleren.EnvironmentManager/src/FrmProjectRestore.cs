@@ -63,8 +63,8 @@ namespace Torleren.EnvironmentManager
         }
 
         /// <summary>
-        /// The browse dialog fills a fixed array of 1000 slots, and the length check skips unused
-        /// ones. Selected paths are appended to any paths already in the box.
+        /// The browse dialog hands back the chosen file names in place of the array passed in.
+        /// Selected paths are appended to any paths already in the box.
         /// </summary>
         protected override void btnBrowse_Click(object sender, EventArgs e)
         {
